@@ -12,14 +12,14 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
     SmartFoxClientAPI.SmartFoxClient smartFox;
 
     private string loginErrorMessage = string.Empty;
-    private string extensionName = "FIQ";
+    protected string extensionName = "FIQ";
 
     public GameObject seat;
     private GameObject localPlayer;
     private GameObject camera_01;
     public Vector3 rotationOnChair;
 
-    private bool seatBusy;
+    protected bool seatBusy;
     public bool occupiedSeat;
     public bool debug;
     private bool write;
@@ -113,7 +113,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
             seatName = seatTfrm.name;
             write = true;
             StaticSwitches.SwitchGUI_02 = true;
-            StaticSwitches.IsOnChair = true;
+            StaticSwitches.isOnAnyChair = true;
 
             SendChoosenSeat(seatName, write);
             // While seated, the avatar no longer carries the "Player" tag. The Off Seat button
@@ -178,7 +178,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
                 }
 
                 StaticSwitches.SwitchGUI_02 = false;
-                StaticSwitches.IsOnChair = false;
+                StaticSwitches.isOnAnyChair = false;
                 seatBusy = false;
                 // Reuses the seat number stored when sitting down, so DlSt names the same chair as
                 // the earlier AdSt.
@@ -279,7 +279,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
         string involvedSeat = "chair" + remoteNewPaxSeat;
         GameObject chairPos = null;
 
-        GameObject[] cfSeats = GameObject.FindGameObjectsWithTag("CfSeat");
+        GameObject[] cfSeats = GameObject.FindGameObjectsWithTag(seat.tag);
 
         foreach (var fc in cfSeats)
         {

@@ -21,7 +21,7 @@ public class DB_Management : MonoBehaviour {
 	private GameObject mainVessel;
 	private GameObject seat_00;
 	private DB_VesselSeatsManagement_02 seat00_Script;
-	private DB_PersonalSpells_03 persoSpell03_Script; 
+	private DB_PersonalSpells_02 persoSpell03_Script; 
 	private DB_SeatOnMyOwnShuttle seatShuttleScript;
 
 
@@ -64,7 +64,7 @@ public class DB_Management : MonoBehaviour {
 		}
 
 
-		persoSpell03_Script=locPlay.GetComponent<DB_PersonalSpells_03>();
+		persoSpell03_Script=locPlay.GetComponent<DB_PersonalSpells_02>();
 	
 	}
 	
@@ -171,7 +171,7 @@ public class DB_Management : MonoBehaviour {
 				GameObject[] potentialShuttles=GameObject.FindGameObjectsWithTag("myShuttle");	
 				
 				// Every shuttle tagged "myShuttle" is destroyed. Only the one under the local
-				// player first frees the player and re-arms the ray on DB_PersonalSpells_03.
+				// player first frees the player and re-arms the ray on DB_PersonalSpells_02.
 				foreach(GameObject potenti in potentialShuttles)
 				{
 
@@ -183,7 +183,7 @@ public class DB_Management : MonoBehaviour {
 						if(seatShuttleScript != null)
 						{
 							seatShuttleScript.MakeThePlayerFree();
-							persoSpell03_Script.readyToFire_03=true;
+							persoSpell03_Script.readyToFire=true;
 						} else { Debug.Log("seatShuttleScript est null ! ");}
 					} 
 					Destroy(potenti);
