@@ -52,7 +52,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			GameObject copy = new GameObject(source.name, false);
+			GameObject copy = new GameObject(source.name);
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			copy.tag = source.tag;
@@ -136,9 +136,7 @@ namespace UnityEngine
 		public bool activeSelf = true;
 		public Transform transform;
 
-		public GameObject(string name) : this(name, true) { }
-
-		internal GameObject(string name, bool awake)
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = (Transform)Attach(typeof(Transform));
