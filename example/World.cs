@@ -15,6 +15,7 @@ public static class World
 	{
 		// the login of the larger program: user 1, in debug, so every sent message prints
 		SmartFox.Connection = new SmartFoxClient(true) { myUserId = 1 };
+		effects.Clear();
 		Host.SetJoystickNames("Joystick 1", "Joystick 2", "Joystick 3", "Joystick 4");
 		GUISkin skin = Resources.Load("Skin_B/skin_B") as GUISkin;
 
@@ -150,7 +151,7 @@ public static class World
 	// a spell or effect prefab named by its code, one for every avatar
 	static GameObject Effect(string code, string tag)
 	{
-		if (effects.ContainsKey(code) && effects[code]) return effects[code];
+		if (effects.ContainsKey(code)) return effects[code];
 		GameObject prefab = Host.Prefab(code);
 		effects[code] = prefab;
 		prefab.tag = tag;

@@ -102,7 +102,6 @@ namespace UnityEngine
 		{
 			if (!obj) return;
 			if (obj is GameObject) ((GameObject)obj).DestroyTree();
-			else if (obj is Transform) ((Transform)obj).gameObject.DestroyTree();
 			else
 			{
 				Component c = (Component)obj;
@@ -221,10 +220,7 @@ namespace UnityEngine
 
 		void Collect<T>(List<T> found) where T : class
 		{
-			foreach (Component c in components)
-			{
-				if (c is T && !c.destroyed) found.Add(c as T);
-			}
+			found.AddRange(GetComponents<T>());
 			foreach (Transform child in transform.children)
 			{
 				if (child.gameObject.activeInHierarchy) child.gameObject.Collect(found);
@@ -234,20 +230,13 @@ namespace UnityEngine
 		public bool CompareTag(string tag) { return this.tag == tag; }
 
 		// calls the named method on every script of the object
-		public void SendMessage(string methodName, object value)
-		{
-			foreach (Component c in components.ToArray())
-			{
-				if (c is MonoBehaviour && !c.destroyed) Host.Call((MonoBehaviour)c, methodName, value);
-			}
-		}
+		public void SendMessage(string methodName, object value) { Send(methodName, value); }
 
-		public void SendMessage(string methodName)
+		public void SendMessage(string methodName) { Send(methodName); }
+
+		void Send(string methodName, params object[] args)
 		{
-			foreach (Component c in components.ToArray())
-			{
-				if (c is MonoBehaviour && !c.destroyed) Host.Call((MonoBehaviour)c, methodName);
-			}
+			foreach (MonoBehaviour b in GetComponents<MonoBehaviour>()) Host.Call(b, methodName, args);
 		}
 
 		public static GameObject Find(string name)

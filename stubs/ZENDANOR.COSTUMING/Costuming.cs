@@ -119,7 +119,6 @@ namespace ZENDANOR.COSTUMING
 
 		static Transform FindBone(Transform t, string boneName)
 		{
-			if (t.name == boneName) return t;
 			foreach (Transform child in t.GetComponentsInChildren<Transform>())
 			{
 				if (child.name == boneName) return child;
