@@ -50,9 +50,9 @@ public static class World
 
 		GameObject camera = Root("Main Camera", "MainCamera");
 		camera.AddComponent<WowCamera_003>().target = player.transform;
-		// across the line that autoZoom casts from above the player to the camera
+		// across the line that autoZoom casts from the pivot, 3 above the player, to the camera
 		GameObject pillar = Root("Pillar", "Untagged");
-		pillar.transform.position = new Vector3(0, 11, -4);
+		pillar.transform.position = new Vector3(0, 5.15f, -3.95f);
 		pillar.AddComponent<CapsuleCollider>();
 
 		GameObject vessel = Root("Vessel", "Vessel");

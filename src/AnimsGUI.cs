@@ -244,9 +244,11 @@ public class AnimsGUI : MonoBehaviour
 
 				if (GUILayout.Button("Jump")){
 					moveCtrlScript.externalAnims = true;
-					// Jump has no avatar branch: on the avatar only externalAnims is set and no
-					// animation is started.
 					if (StaticSwitches.LinkedToRobot == false){
+						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
+						if (script_00){
+							script_00.Jump();
+						}
 					}
 					else
 					{
@@ -330,8 +332,11 @@ public class AnimsGUI : MonoBehaviour
 				
 				if (GUILayout.Button("Wave")){
 					moveCtrlScript.externalAnims = true;
-					// Wave, like Jump, only plays on the robot; on the avatar the branch is empty.
 					if (StaticSwitches.LinkedToRobot == false){
+						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
+						if (script_00){
+							script_00.Wave();
+						}
 					}
 					else
 					{

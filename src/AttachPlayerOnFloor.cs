@@ -129,10 +129,8 @@ okForAttach = true;
 						if (GUI.Button(new Rect(Screen.width -600 +HorizontalButtonOffset, Screen.height -50, 43, 43),"LOCK"))	
 						{//below codes will execute each time the button is pressed
 						print ("Bingo, suis dans LOCK");
-						// The coroutine gets locked before it is flipped, so pressing LOCK runs
-						// the re-enable branch with the old false value.
-						StartCoroutine(DisableNetworkTransformSender(sendOffDelay, locked)); 
 	    				locked = true;
+						StartCoroutine(DisableNetworkTransformSender(sendOffDelay, locked)); 
 						}
 					}
 					else
@@ -142,11 +140,8 @@ okForAttach = true;
 						print ("Bingo, suis dans UNLOCK");
 						//reversing parent
 						elementToAttach.transform.parent = null;
-						// Likewise UNLOCK passes the old true value, so it starts the delayed
-						// disable branch.
-						StartCoroutine(DisableNetworkTransformSender(sendOffDelay, locked)); 
-						
 								locked = false;
+						StartCoroutine(DisableNetworkTransformSender(sendOffDelay, locked)); 
 						}
 					}
 		}

@@ -405,36 +405,34 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				index = 4;
 				InitiateEffect(typeEffect, index);
 			}
-			// Codes 04 to 08 all use slot 4. Toggling one of them changes the create/delete choice
-			// for the others.
 			if (Input.GetKeyDown("n") && (!Input.GetKey("right shift")) && EnterKeyFree() && CheckRights("05"))//cohetes fugaces
 			{
 				typeEffect = "05";
-				index = 4;
+				index = 5;
 				InitiateEffect(typeEffect, index);
 			}
 			if (Input.GetKeyDown("v") && (!Input.GetKey("right shift")) && (!Input.GetKey("left alt")) && EnterKeyFree() && CheckRights("06"))//cubo_arriba_abajo
 			{
 				typeEffect = "06";
-				index = 4;
+				index = 6;
 				InitiateEffect(typeEffect, index);
 			}
 			if (Input.GetKeyDown("g") && (!Input.GetKey("right shift")) && EnterKeyFree() && CheckRights("07"))//derecha_izquier
 			{
 				typeEffect = "07";
-				index = 4;
+				index = 7;
 				InitiateEffect(typeEffect, index);
 			}
 			if (Input.GetKeyDown("l") && (!Input.GetKey("right shift")) && EnterKeyFree() && CheckRights("08"))//zigzag
 			{
 				typeEffect = "08";
-				index = 4;
+				index = 8;
 				InitiateEffect(typeEffect, index);
 			}
-			// index keeps the value left by the previous press, so this code toggles that slot.
 			if (Input.GetKeyDown("o") && (!Input.GetKey("right shift")) && EnterKeyFree() && CheckRights("09"))//spin_der_izq
 			{
 				typeEffect = "09";
+				index = 9;
 				InitiateEffect(typeEffect, index);
 			}
 			if (Input.GetKeyDown("r") && (!Input.GetKey("right shift")) && (!Input.GetKey("left alt")) && EnterKeyFree() && CheckRights("10"))//x01_spin_abajo_arriba 
@@ -3951,8 +3949,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	{
 		if ( _54 )
 		{
-			// This method instantiates emitter50.
-			GameObject _54ParticulesClone 			= (GameObject) Instantiate(emitter50,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
+			GameObject _54ParticulesClone 			= (GameObject) Instantiate(emitter54,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
 			MA_SpellOwner script						= (MA_SpellOwner)_54ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
@@ -4032,8 +4029,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	{
 		if ( _59 )
 		{
-			// This method instantiates emitter50.
-			GameObject _59ParticulesClone 			= (GameObject) Instantiate(emitter50,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
+			GameObject _59ParticulesClone 			= (GameObject) Instantiate(emitter59,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
 			MA_SpellOwner script						= (MA_SpellOwner)_59ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;

@@ -302,7 +302,7 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 		if(readyToFire==true)
 		{
 		remoteName="remote_"+id;
-		PrepareSpell(spellName, id, 2 ,fugace_02 , time_02);
+		PrepareSpell(spell02.name, id, 2 ,fugace_02 , time_02);
 
 		}
 	}

@@ -232,9 +232,7 @@ public class WowCamera_003 : MonoBehaviour {
 		if (autoZoom)
 		{
 			RaycastHit collisionHit;
-			// The ray starts targetHeight*5 above the target, which is 15 units with the default
-			// of 3, not at the pivot height.
-			Vector3 trueTargetPosition = new Vector3(target.position.x, target.position.y + targetHeight*5, target.position.z);
+			Vector3 trueTargetPosition = new Vector3(target.position.x, target.position.y + targetHeight, target.position.z);
 			
 			// If there was a collision, correct the camera position and calculate the corrected distance; the ray is casted from the target and back
 			bool isCorrected = false;

@@ -21,6 +21,11 @@ public class EffectsTests : WorldTest
 		Server("DIt%x%Stop%01%7%Bob");
 		Host.Frame();
 		Assert.Null(Obj("01(Clone)"));
+		Server("It%x%Create%54%0%0%0%0%0%0%1%7%Bob");
+		Server("DIt%x%Stop%54%7%Bob");
+		Host.Frame();
+		Assert.Null(Obj("54(Clone)"));
+		Assert.Null(Obj("50(Clone)"));
 		Server("ItLi%x%02%4%5%6%0%0%0%1%8%Cy");
 		Assert.Equal(new Vector3(4, 5, 6), Obj("02(Clone)").transform.position);
 		Key("m");
@@ -66,13 +71,17 @@ public class EffectsTests : WorldTest
 	}
 
 	[Fact]
-	public void EffectsSharingASlotShareItsToggle()
+	public void EachCodeTogglesItsOwnSlot()
 	{
 		Login("111111");
 		Key("k");
 		Assert.StartsWith("IIQ AdIt [04,", Sent("AdIt"));
 		Key("n");
-		Assert.Equal("IIQ DlIt [05]", Sent("DlIt"));
+		Assert.StartsWith("IIQ AdIt [05,", Sent("AdIt"));
+		Key("c");
+		Key("o");
+		Assert.StartsWith("IIQ AdIt [09,", Sent("AdIt"));
+		Assert.Null(Sent("DlIt"));
 	}
 
 	[Fact]

@@ -174,6 +174,7 @@ public class NetworkTests : WorldTest
 		Click("Ray Off");
 		Assert.True(Get<DB_PersonalSpells_02>("LocalPlayer").readyToFire);
 		Assert.Contains("Ray On", Host.Captions);
+		Click("Aura");
 		Get<DB_PersonalSpells_02>("LocalPlayer").MessageFromRemote("shoot", "7");
 		Assert.Equal("PIJ AdTSp [150, 7]", Sent("AdTSp"));
 		Server("Sp%x%150%1%Ann%7");

@@ -18,9 +18,15 @@ public class SeatsTests : WorldTest
 		Host.SetAxis("Vertical", 1f);
 		Host.Frame(2);
 		Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
+		// the switch-offs started while still have all run out
+		Host.Frame(150);
 		Click("UN LOCK");
 		Assert.Null(Obj("LocalPlayer").transform.parent);
 		Assert.False(Get<AttachPlayerOnFloor>("Floor").locked);
+		Obj("Floor").SendMessage("OnTriggerStay", player);
+		Obj("Floor").SendMessage("OnTriggerExit", player);
+		Host.Frame(200);
+		Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
 	}
 
 	[Fact]

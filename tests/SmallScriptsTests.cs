@@ -49,6 +49,9 @@ public class SmallScriptsTests : WorldTest
 		Assert.True(Get<MAv_UniversalMove_01>("LocalPlayer").externalAnims);
 		Assert.DoesNotContain("Dance 1", Host.Captions);
 		Click("Player Anims");
+		Click("Jump");
+		Assert.True(Avatar().GetComponent<Animation>().IsPlaying("Jump"));
+		Click("Player Anims");
 		Click("Close");
 		Assert.True(Avatar().GetComponent<Animation>().IsPlaying("Idle"));
 		Assert.False(Get<MAv_UniversalMove_01>("LocalPlayer").externalAnims);
@@ -202,7 +205,8 @@ public class SmallScriptsTests : WorldTest
 		Host.Frame(15);
 		Get<WowCamera_003>("Main Camera").autoZoom = true;
 		Host.Frame(5);
-		Assert.True(CameraDistance() < 6f);
+		// the pillar's near side is 4 from the pivot, less offsetFromWall
+		Assert.Equal(3.9f, CameraDistance(), 1);
 		Obj("Pillar").SetActive(false);
 		Host.Frame(200);
 		Assert.Equal(9f, CameraDistance(), 1);
