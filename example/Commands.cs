@@ -80,9 +80,11 @@ public static class Commands
 		{
 			Console.WriteLine("bad value: " + line);
 		}
-		catch (TargetInvocationException e)
+		catch (Exception e)
 		{
-			Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+			// a script's exception is logged and the next command runs, as in Unity
+			if (e is TargetInvocationException) e = e.InnerException;
+			Console.WriteLine(e.GetType().Name + ": " + e.Message);
 		}
 		return true;
 	}

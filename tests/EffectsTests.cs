@@ -122,7 +122,7 @@ public class EffectsTests : WorldTest
 	public void StartRunsTypedCommands()
 	{
 		foreach (string line in new string[] { "join 5 Lobby 7 Bob", "frame", "server AvDa%x%1%M%A%Ann%111111", "frame", "key c",
-			"click Chat On", "set \"Main Camera\" WowCamera_003.distance 4", "show remote_7", "fly", "show Nobody", "set Vessel Foo.x 1" })
+			"click Chat On", "set \"Main Camera\" WowCamera_003.distance 4", "show remote_7", "fly", "show Nobody", "set Vessel Foo.x 1", "server RzVp%x%1%2" })
 		{
 			Assert.True(Commands.Run(line));
 		}
@@ -134,6 +134,7 @@ public class EffectsTests : WorldTest
 		Assert.Contains("unknown command fly", output);
 		Assert.Contains("no object Nobody", output);
 		Assert.Contains("no component Foo on Vessel", output);
+		Assert.Contains("IndexOutOfRangeException: ", output);
 		Assert.False(Commands.Run("quit"));
 		Assert.Equal("IIQ Out []", Sent("Out"));
 	}

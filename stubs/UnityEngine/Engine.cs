@@ -151,7 +151,7 @@ namespace UnityEngine
 					float disc = b * b - (Vector3.Dot(m, m) - c.radius * c.radius);
 					if (disc < 0) continue;
 					float t = -b - (float)Math.Sqrt(disc);
-					if (t < 0) t = 0;
+					if (t < 0) continue;
 					if (t <= len && t < best)
 					{
 						best = t;
