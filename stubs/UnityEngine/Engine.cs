@@ -139,9 +139,8 @@ namespace UnityEngine
 			float len = d.magnitude;
 			if (len < 1e-6f) return false;
 			Vector3 dir = d / len;
-			foreach (GameObject go in Host.SceneObjects())
+			foreach (GameObject go in Host.ActiveObjects())
 			{
-				if (!go.activeInHierarchy) continue;
 				foreach (Component comp in go.components)
 				{
 					CapsuleCollider c = comp as CapsuleCollider;

@@ -42,6 +42,12 @@ namespace UnityEngine
 			return objects.FindAll(go => go.InScene);
 		}
 
+		// the scene objects active in the hierarchy: those that Find, the physics and the message methods see
+		internal static List<GameObject> ActiveObjects()
+		{
+			return objects.FindAll(go => go.InScene && go.activeInHierarchy);
+		}
+
 		// an object kept out of the scene: no Find sees it and it gets no calls
 		public static GameObject Prefab(string name)
 		{
@@ -101,9 +107,8 @@ namespace UnityEngine
 		static List<MonoBehaviour> Behaviours()
 		{
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
-			foreach (GameObject go in SceneObjects())
+			foreach (GameObject go in ActiveObjects())
 			{
-				if (!go.activeInHierarchy) continue;
 				foreach (Component c in go.components.ToArray())
 				{
 					if (c is MonoBehaviour) list.Add((MonoBehaviour)c);

@@ -113,9 +113,8 @@ namespace UnityEngine
 		public static Object[] FindObjectsOfType(Type type)
 		{
 			List<Object> found = new List<Object>();
-			foreach (GameObject go in Host.SceneObjects())
+			foreach (GameObject go in Host.ActiveObjects())
 			{
-				if (!go.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(go)) found.Add(go);
 				foreach (Component c in go.components)
 				{
@@ -242,11 +241,7 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			foreach (GameObject go in Host.SceneObjects())
-			{
-				if (go.name == name && go.activeInHierarchy) return go;
-			}
-			return null;
+			return Host.ActiveObjects().Find(go => go.name == name);
 		}
 
 		public static GameObject FindGameObjectWithTag(string tag)
@@ -259,12 +254,7 @@ namespace UnityEngine
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
-			List<GameObject> found = new List<GameObject>();
-			foreach (GameObject go in Host.SceneObjects())
-			{
-				if (go.tag == tag && go.activeInHierarchy) found.Add(go);
-			}
-			return found.ToArray();
+			return Host.ActiveObjects().FindAll(go => go.tag == tag).ToArray();
 		}
 
 		internal void DestroyTree()
