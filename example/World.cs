@@ -61,8 +61,10 @@ public static class World
 		Seat<DB_VesselSeatsManagement_02>("chair0", "chair00", vessel.transform, skin);
 		Seat<DB_VesselSeatsManagement_02>("chair1", "chair", vessel.transform, skin);
 		Seat<DB_VesselSeatsManagement_02>("chair2", "chair", vessel.transform, skin);
-		Child("Floor", "Untagged", vessel.transform).AddComponent<AttachPlayerOnFloor>().elementToAttach = player.transform;
 		// the player starts outside the triggers
+		AttachPlayerOnFloor onFloor = Child("Floor", "Untagged", vessel.transform).AddComponent<AttachPlayerOnFloor>();
+		onFloor.elementToAttach = player.transform;
+		onFloor.okForAttach = false;
 		AttachPlayersOnBase onBase = Child("Base", "Untagged", vessel.transform).AddComponent<AttachPlayersOnBase>();
 		onBase.elementToAttach = player.transform;
 		onBase.okForAttach = false;

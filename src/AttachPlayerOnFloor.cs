@@ -47,7 +47,6 @@ StartCoroutine(DisableNetworkTransformSender(sendOffDelay, false));
 okForAttach = false;
 }
 else{
-okForAttach = true;
 
 		//targets the state from the Unity Navigator Script
 		isAutonomouslyMoving = scriptAttach.isMakingWay;
@@ -73,7 +72,7 @@ okForAttach = true;
 	{
 		// The IsChildOf test skips players already parented under the ship, so re-entering while
 		// attached does not reset the lock.
-		if ((other.CompareTag("Player")) && (ship != null) && (ship.transform.IsChildOf(other.transform) == false) && (elementToAttach != null))
+		if ((other.CompareTag("Player")) && (ship != null) && (other.transform.IsChildOf(ship.transform) == false) && (elementToAttach != null))
 		{
 			{	//always check for prints in the console
 				print ("Bingo, suis dans AttachTrigger");
@@ -88,6 +87,8 @@ okForAttach = true;
 	{
 		if ((other.CompareTag("Player")) && (ship != null) && (elementToAttach != null))
 		{	
+			//while in the trigger and off any chair (see Update) the button shows
+			okForAttach = true;
 			if (locked == true)
 			{
 				if (attached == false)
@@ -148,8 +149,9 @@ okForAttach = true;
 	}
 
 	/// <summary>
-	/// locky true waits waitTime then disables NetworkTransformSender, skipped entirely while
-	/// onChair00 is set; false re-enables it after one frame.
+	/// locky true waits waitTime then disables NetworkTransformSender if the player is by then
+	/// still locked, standing still and off any chair, skipped entirely while onChair00 is set;
+	/// false re-enables it after one frame.
 	/// </summary>
 	IEnumerator DisableNetworkTransformSender(float waitTime, bool locky) 
 	{
@@ -158,6 +160,7 @@ okForAttach = true;
 			if (StaticSwitches.onChair00 == false)
 			{
 			yield return new WaitForSeconds(waitTime);
+			if (locked && !isAutonomouslyMoving && !StaticSwitches.isOnAnyChair)
 			scriptNTS.enabled= false;
 			}
 		}

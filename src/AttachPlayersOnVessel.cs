@@ -39,7 +39,7 @@ public class AttachPlayersOnVessel : MonoBehaviour
 	{
 		// Players already parented under the ship are skipped, so being carried inside it does not
 		// reset the lock.
-		if ((other.CompareTag("Player")) && (ship != null) && (ship.transform.IsChildOf(other.transform) == false) && (elementToAttach != null))
+		if ((other.CompareTag("Player")) && (ship != null) && (other.transform.IsChildOf(ship.transform) == false) && (elementToAttach != null))
 		{
 			{	//always check for prints in the console
 				print ("Bingo, suis dans AttachTrigger");

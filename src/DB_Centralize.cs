@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 using SmartFoxClientAPI;
 using SmartFoxClientAPI.Data;
 
@@ -252,9 +253,9 @@ public class DB_Centralize : MonoBehaviour
 			break;
 	
 	 case "Rctr": // reccentralisation
-			float x = float.Parse(subs[2]);
-			float y = float.Parse(subs[3]);
-			float z = float.Parse(subs[4]);
+			float x = float.Parse(subs[2], CultureInfo.InvariantCulture);
+			float y = float.Parse(subs[3], CultureInfo.InvariantCulture);
+			float z = float.Parse(subs[4], CultureInfo.InvariantCulture);
 			int target_sfs_id = int.Parse(subs[5]);
 			int target_roomNr = int.Parse(subs[6]);
 			int target_level = int.Parse(subs[7]);
@@ -399,6 +400,11 @@ public class DB_Centralize : MonoBehaviour
     	 {
 		    UnSubscribeEvents();
 		    smartFox.Disconnect();
+    	 }
+
+	private void OnDestroy()
+    	 {
+		    UnSubscribeEvents();
     	 }
 
 }

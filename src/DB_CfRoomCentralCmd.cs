@@ -140,7 +140,8 @@ public class DB_CfRoomCentralCmd : MonoBehaviour
 
                     int newSeatLeft = int.Parse(rem_SeatLeft);
                     DB_CfRoomSeatManagement seatUninstallPxScript = seat_[newSeatLeft].GetComponent<DB_CfRoomSeatManagement>();
-                    seatUninstallPxScript.UnInstallPax(rem_LeavingPaxId, rem_SeatLeft);
+                    if (seatUninstallPxScript != null)
+                        seatUninstallPxScript.UnInstallPax(rem_LeavingPaxId, rem_SeatLeft);
                     break;
             }
         }
@@ -149,7 +150,11 @@ public class DB_CfRoomCentralCmd : MonoBehaviour
     void OnApplicationQuit()
     {
 
-        // The handler stays on the static event until the application quits.
+        UnSubscribeEvents();
+    }
+
+    void OnDestroy()
+    {
         UnSubscribeEvents();
     }
 }

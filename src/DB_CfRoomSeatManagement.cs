@@ -198,16 +198,15 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
 
     private void AskForUnInstallingPaxOnLeaving()
     {
-        // OneDlSt_02 is static, so across all seat instances only the first one to run this on
-        // quit sends DlSt.
-        if (StaticSwitches.OneDlSt_02 == false)
+        // Only the seat the local player holds sends DlSt on quit; OneDlSt_02 is static, so it
+        // is sent once across all seat instances.
+        if (StaticSwitches.OneDlSt_02 == false && seatBusy)
         {
             write = false;
             ArrayList parameters = new ArrayList() { choosenSeat, write };
             smartFox.SendXtMessage(extensionName, "DlSt", parameters, "str");
+            StaticSwitches.OneDlSt_02 = true;
         }
-
-        StaticSwitches.OneDlSt_02 = true;
     }
 
     /// <summary>
@@ -347,12 +346,17 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
         string uninvolvedSeat = "chair" + rem_SeatLeft;
 
         // Re-enabling the receiver with an emptied queue lets the avatar follow fresh network
-        // updates instead of stale ones from before it sat.
-        NetworkTransformReceiver scriptReceiver = remotePax.GetComponentInChildren<NetworkTransformReceiver>();
+        // updates instead of stale ones from before it sat; a receiver switch-off still waiting
+        // from InstallNewRemotePaxOnBoard is cancelled.
+        StopAllCoroutines();
+        if (remotePax)
+        {
+            NetworkTransformReceiver scriptReceiver = remotePax.GetComponentInChildren<NetworkTransformReceiver>();
 
-        scriptReceiver.enabled = true;
-        scriptReceiver.emptyQueue = true;
-        remotePax.transform.parent = null;
+            scriptReceiver.enabled = true;
+            scriptReceiver.emptyQueue = true;
+            remotePax.transform.parent = null;
+        }
 
         // The avatar is unparented no matter which chair instance handles the message. The flags
         // clear only when the named chair is this seat.

@@ -264,5 +264,10 @@ public class DB_DefineLocalPlayer_02 : MonoBehaviour
 	  avOk = false;
 	  created = false;
     }
+
+	void OnDestroy()
+    {
+	  UnSubscribeEvents();
+    }
 	
 }

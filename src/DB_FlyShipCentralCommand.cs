@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 using SmartFoxClientAPI;
 using SmartFoxClientAPI.Data;
 
@@ -104,15 +105,14 @@ public class DB_FlyShipCentralCommand : MonoBehaviour
 			{
 			 case"VesPo":
 				string vesselId = subs[2];
-				// Convert.ToSingle uses the current culture, so a decimal separator that differs
-				// from the server's will misparse or throw.
-				float itemX = Convert.ToSingle(subs[3]);
-				float itemY = Convert.ToSingle(subs[4]);
-				float itemZ = Convert.ToSingle(subs[5]);
-				float itemT = Convert.ToSingle(subs[6]);
-				float itemU = Convert.ToSingle(subs[7]);
-				float itemV = Convert.ToSingle(subs[8]);
-				float itemW = Convert.ToSingle(subs[9]);
+				// The server writes decimals with a dot, whatever the client's culture.
+				float itemX = Convert.ToSingle(subs[3], CultureInfo.InvariantCulture);
+				float itemY = Convert.ToSingle(subs[4], CultureInfo.InvariantCulture);
+				float itemZ = Convert.ToSingle(subs[5], CultureInfo.InvariantCulture);
+				float itemT = Convert.ToSingle(subs[6], CultureInfo.InvariantCulture);
+				float itemU = Convert.ToSingle(subs[7], CultureInfo.InvariantCulture);
+				float itemV = Convert.ToSingle(subs[8], CultureInfo.InvariantCulture);
+				float itemW = Convert.ToSingle(subs[9], CultureInfo.InvariantCulture);
 				PositioningVessel(vesselId, itemX, itemY, itemZ, itemT,itemU,itemV, itemW);
 			 break;
 			 
@@ -163,7 +163,7 @@ public class DB_FlyShipCentralCommand : MonoBehaviour
 			    rem_SeatLeft = subs[3];
 			    int seatLeft = int.Parse(rem_SeatLeft);
 			    DB_VesselSeatsManagement_02 seatRemoveRemotePxScript = seat_[seatLeft].GetComponent("DB_VesselSeatsManagement_02") as DB_VesselSeatsManagement_02;
-			    // There is no null check here, unlike in StLi and UpSt.
+			    if (seatRemoveRemotePxScript != null)
 			    seatRemoveRemotePxScript.UnInstallPax(rem_LeavingPaxId, rem_SeatLeft);
 			 break;
 			}
@@ -192,6 +192,11 @@ public class DB_FlyShipCentralCommand : MonoBehaviour
 	 }
 	 
 	void OnApplicationQuit()
+    {
+	     UnSubscribeEvents();
+    }
+
+	void OnDestroy()
     {
 	     UnSubscribeEvents();
     }

@@ -1,5 +1,6 @@
 using SmartFoxClientAPI;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -18,7 +19,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Nothing in this class calls this, so the handler stays attached after the object is gone.
+	/// Called from OnDestroy, so the handler does not outlive the object.
 	/// </summary>
 	void UnSubscribeEvents()
 	{
@@ -594,8 +595,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				index = 39;
 				InitiateEffect(typeEffect, index);
 			}
-			// Codes 40 to 50 mix the down, up, left alt and right alt modifiers. Some pairs here
-			// have no mutual exclusion.
+			// Codes 40 to 50 mix the down, up and right alt modifiers.
 			if (Input.GetKeyDown("0") && Input.GetKey("down") && EnterKeyFree() && CheckRights("40")) //punto_azul_verde_abajo
 			{
 				typeEffect = "40";
@@ -608,7 +608,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				index = 41;
 				InitiateEffect(typeEffect, index);
 			}
-			if (Input.GetKeyDown("2") && (!Input.GetKey("left shift"))  && Input.GetKey("left alt") && EnterKeyFree() && CheckRights("42"))//x02_punto_azul_as_arriba
+			if (Input.GetKeyDown("2") && (!Input.GetKey("left shift"))  && Input.GetKey("up") && EnterKeyFree() && CheckRights("42"))//x02_punto_azul_as_arriba
 			{
 				typeEffect = "42";
 				index = 42;
@@ -813,7 +813,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				index = 88;
 				InitiateEffect(typeEffect, index);
 			}
-			if (Input.GetKeyDown("9") && (!Input.GetKey("right shift")) && (!Input.GetKey("up"))  && (!Input.GetKey("down")) && EnterKeyFree() && CheckRights("89"))//chevron_z-(13-15)_bis
+			if (Input.GetKeyDown("9") && (!Input.GetKey("right shift")) && (!Input.GetKey("left alt")) && (!Input.GetKey("right alt")) && (!Input.GetKey("up"))  && (!Input.GetKey("down")) && EnterKeyFree() && CheckRights("89"))//chevron_z-(13-15)_bis
 			{
 				typeEffect = "89";
 				index = 89;
@@ -867,9 +867,10 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 			}
 			
 			// Code depends on the level: "01RegNN" maps to code 100+NN. On any other level,
-			// typeEffect and index keep their previous values before the rights check.
+			// typeEffect is left empty, so the rights check fails.
 			if (Input.GetKeyDown("b") && Input.GetKey("left alt")  && EnterKeyFree() )//x02_echelle_class
 			{	
+				typeEffect = string.Empty;
 				switch(levelCod)
 				{
 					case "01Reg01":
@@ -941,6 +942,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 			// Same level mapping as above, with 120+NN.
 			if (Input.GetKeyDown("v") && Input.GetKey("left alt") && EnterKeyFree() )//x02_echelle_class
 			{	
+				typeEffect = string.Empty;
 				switch(levelCod)
 				{
 					case "01Reg01": 
@@ -1146,16 +1148,15 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 					string action = userVars[2];					
 					string fxCode = userVars[3];
 					
-					// Convert.ToSingle uses the current culture, so the decimal separator must
-					// match the one the server writes.
-					float xx 	= 	System.Convert.ToSingle(userVars[4]);
-					float yy 	= 	System.Convert.ToSingle(userVars[5]);
-					float zz 	= 	System.Convert.ToSingle(userVars[6]);
+					// The server writes decimals with a dot, whatever the client's culture.
+					float xx 	= 	System.Convert.ToSingle(userVars[4], CultureInfo.InvariantCulture);
+					float yy 	= 	System.Convert.ToSingle(userVars[5], CultureInfo.InvariantCulture);
+					float zz 	= 	System.Convert.ToSingle(userVars[6], CultureInfo.InvariantCulture);
 					
-					float tt 	= 	System.Convert.ToSingle(userVars[7]);
-					float uu 	= 	System.Convert.ToSingle(userVars[8]);
-					float vv 	= 	System.Convert.ToSingle(userVars[9]);
-					float ww 	= 	System.Convert.ToSingle(userVars[10]);
+					float tt 	= 	System.Convert.ToSingle(userVars[7], CultureInfo.InvariantCulture);
+					float uu 	= 	System.Convert.ToSingle(userVars[8], CultureInfo.InvariantCulture);
+					float vv 	= 	System.Convert.ToSingle(userVars[9], CultureInfo.InvariantCulture);
+					float ww 	= 	System.Convert.ToSingle(userVars[10], CultureInfo.InvariantCulture);
 					
 					int spellOwnerId 	= System.Int32.Parse(userVars[11]);	
 					string spellOwnerName = userVars[12];
@@ -1192,14 +1193,14 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 
 					string fxCode3 = userVars[2];									
 					
-					float xx3 	= 	System.Convert.ToSingle(userVars[3]);
-					float yy3 	= 	System.Convert.ToSingle(userVars[4]);
-				    float zz3	=	System.Convert.ToSingle(userVars[5]);
+					float xx3 	= 	System.Convert.ToSingle(userVars[3], CultureInfo.InvariantCulture);
+					float yy3 	= 	System.Convert.ToSingle(userVars[4], CultureInfo.InvariantCulture);
+				    float zz3	=	System.Convert.ToSingle(userVars[5], CultureInfo.InvariantCulture);
 					
-					float tt3 	= 	System.Convert.ToSingle(userVars[6]);
-					float uu3 	= 	System.Convert.ToSingle(userVars[7]);
-					float vv3 	= 	System.Convert.ToSingle(userVars[8]);
-					float ww3 	= 	System.Convert.ToSingle(userVars[9]);
+					float tt3 	= 	System.Convert.ToSingle(userVars[6], CultureInfo.InvariantCulture);
+					float uu3 	= 	System.Convert.ToSingle(userVars[7], CultureInfo.InvariantCulture);
+					float vv3 	= 	System.Convert.ToSingle(userVars[8], CultureInfo.InvariantCulture);
+					float ww3 	= 	System.Convert.ToSingle(userVars[9], CultureInfo.InvariantCulture);
 					
 			     	int spellOwnerId3 	= System.Int32.Parse(userVars[10]);	
 					string spellOwnerName3 = userVars[11];	
@@ -1208,13 +1209,14 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				break;
 				
 				
-				// Removes everything owned by the given id. It then resets all local slots, so the
-				// next press of any key creates again, even when the id belongs to another user.
+				// Removes everything owned by the given id. When the id is this user's, it then
+				// resets all local slots, so the next press of any key creates again.
 				case "Out":
 					int spellIdNr = System.Int32.Parse(userVars[2]);
 					string spellName = userVars[3];					
 					Generate00(spellIdNr, spellName);
 					
+					if (spellIdNr == smartFox.myUserId)
 					for (int i=0; i<tab.Length; i++)
 					{
 						tab[i] = true;
@@ -4891,9 +4893,8 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Matches by substring of the object name, so a code also matches any instance whose name
-	/// contains it, such as "10" inside a name holding "110". Only the owner id narrows the match.
-	/// A matching object without MA_SpellOwner throws.
+	/// Matches the instance name of the prefab named by the code, such as "10(Clone)", and the
+	/// owner id. A matching object without MA_SpellOwner throws.
 	/// </summary>
 	private void StopOneSpell(string spellToStop, int spOwnID, string spOwnNa)
 	{
@@ -4903,7 +4904,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		{
 			foreach (GameObject item in Tab) 
 			{
-				if(item.name.Contains(spellToStop))
+				if(item.name == spellToStop + "(Clone)")
 				{
 					MA_SpellOwner script = item.GetComponent<MA_SpellOwner>();
 				
@@ -4929,6 +4930,11 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	{
 		CleanDataBase();
 		SendLogoutToClients();
+	}
+
+	void OnDestroy()
+	{
+		UnSubscribeEvents();
 	}
 
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 using SmartFoxClientAPI;
 
@@ -35,7 +36,7 @@ public class DB_Management : MonoBehaviour {
 	
 	void Awake () {
 		// Subscribing before the connection is chosen means no response is missed once the
-		// connection exists. The matching unsubscribe happens only in OnApplicationQuit.
+		// connection exists. The matching unsubscribe happens in OnDestroy and OnApplicationQuit.
 		SubscribeEvents();
 		// Reuses the shared connection when there is one. Otherwise it builds a new client and
 		// keeps only the exception text if that fails.
@@ -55,11 +56,11 @@ public class DB_Management : MonoBehaviour {
 		mainVessel=GameObject.FindGameObjectWithTag("Vessel");
 		
 		// The seat is looked up only when a vessel exists. The RzVp handler checks mainVessel
-		// before it uses seat00_Script.
+		// and seat_00 before it uses seat00_Script.
 		if(mainVessel !=null)
 		{
 			seat_00=GameObject.FindGameObjectWithTag("chair00");
-			seat00_Script=seat_00.GetComponent<DB_VesselSeatsManagement_02>();
+			if(seat_00 != null) seat00_Script=seat_00.GetComponent<DB_VesselSeatsManagement_02>();
 
 		}
 
@@ -132,7 +133,7 @@ public class DB_Management : MonoBehaviour {
 				if(mainVessel !=null)
 				{
 					// RzVp needs at least nine fields: position x, y, z in 2 to 4 and rotation x,
-					// y, z, w in 5 to 8. float.Parse uses the current culture.
+					// y, z, w in 5 to 8, with a dot for decimals whatever the client's culture.
 					string vesselGeneral_xPos = orders[2];
 					string vesselGeneral_yPos = orders[3];
 					string vesselGeneral_zPos = orders[4];
@@ -142,9 +143,9 @@ public class DB_Management : MonoBehaviour {
 					string vesselGeneral_v = orders[7];
 					string vesselGeneral_w = orders[8];
 					
-					Vector3 mainVeselPos=new Vector3(float.Parse(vesselGeneral_xPos),float.Parse(vesselGeneral_yPos),float.Parse(vesselGeneral_zPos));
-					Quaternion mainVeselRot=new Quaternion(float.Parse(vesselGeneral_t),float.Parse(vesselGeneral_u),float.Parse(vesselGeneral_v),
-					                                       float.Parse(vesselGeneral_w));
+					Vector3 mainVeselPos=new Vector3(float.Parse(vesselGeneral_xPos, CultureInfo.InvariantCulture),float.Parse(vesselGeneral_yPos, CultureInfo.InvariantCulture),float.Parse(vesselGeneral_zPos, CultureInfo.InvariantCulture));
+					Quaternion mainVeselRot=new Quaternion(float.Parse(vesselGeneral_t, CultureInfo.InvariantCulture),float.Parse(vesselGeneral_u, CultureInfo.InvariantCulture),float.Parse(vesselGeneral_v, CultureInfo.InvariantCulture),
+					                                       float.Parse(vesselGeneral_w, CultureInfo.InvariantCulture));
 					
 					// A seated player is moved to the vessel pose plus the seat offsets instead of
 					// the vessel itself. The offset rotation is applied after the vessel rotation.
@@ -197,6 +198,10 @@ public class DB_Management : MonoBehaviour {
 
 
 	private void OnApplicationQuit () {
+		UnSubscribeEvents();
+	}
+
+	private void OnDestroy () {
 		UnSubscribeEvents();
 	}
 	

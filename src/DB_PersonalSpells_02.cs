@@ -606,11 +606,17 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 		string id=userId.ToString();
 		string remoteInstanceName="remote_"+id;
 		// Only the player currently targeted by the local ray triggers a delete request for that
-		// ray.
+		// ray; the ray's toggle then creates again.
 		if(remoteInstanceName==remoteName )//if something is alive(changing scene) that too !!!
 		{
 			DeleteNetworkPersonalSpell(spell02.name);
+			tab[2]=true;
+			remoteName=string.Empty;
 		}
+	}
+
+	void OnDestroy () {
+		UnSubscribeEvents();
 	}
 	
 }

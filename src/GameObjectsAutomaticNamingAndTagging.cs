@@ -158,7 +158,7 @@ public class GameObjectsAutomaticNamingAndTagging : MonoBehaviour {
 				string parentTr = go.transform.parent.parent.name;
 				if (parentTr.Equals(groupNameOnWork)){				
 					DB_CfRoomSeatManagement dbcfrsm = go.GetComponent<DB_CfRoomSeatManagement>();
-					dbcfrsm.rotationOnChair = rotationAdjustValues;
+					if (dbcfrsm != null) dbcfrsm.rotationOnChair = rotationAdjustValues;
 				}
 			}
 			

@@ -59,8 +59,8 @@ public class WowCamera_003 : MonoBehaviour {
 
 		// get the current rotation of the camera based on it's position in the world
 		Vector3 angles = transform.eulerAngles; 
-		xDeg = angles.x;
-		yDeg = angles.y;
+		xDeg = angles.y;
+		yDeg = angles.x;
 		currentDistance = distance;  
 		desiredDistance = distance;
 		correctedDistance = distance;

@@ -15,8 +15,8 @@ public class EffectsTests : WorldTest
 		Assert.Equal("IIQ AdIt [01, True, 0, 0, 0, 0, 0, 0, 1]", Sent("AdIt"));
 		Key("c");
 		Assert.Equal("IIQ DlIt [01]", Sent("DlIt"));
-		Server("It%x%Create%01%1%2%3%0%0%0%1%7%Bob");
-		Assert.Equal(new Vector3(1, 2, 3), Obj("01(Clone)").transform.position);
+		Server("It%x%Create%01%1.5%2%3%0%0%0%1%7%Bob");
+		Assert.Equal(new Vector3(1.5f, 2, 3), Obj("01(Clone)").transform.position);
 		Assert.Equal(7, Get<MA_SpellOwner>("01(Clone)").ownerCode);
 		Server("DIt%x%Stop%01%7%Bob");
 		Host.Frame();
@@ -26,13 +26,18 @@ public class EffectsTests : WorldTest
 		Host.Frame();
 		Assert.Null(Obj("54(Clone)"));
 		Assert.Null(Obj("50(Clone)"));
-		Server("ItLi%x%02%4%5%6%0%0%0%1%8%Cy");
-		Assert.Equal(new Vector3(4, 5, 6), Obj("02(Clone)").transform.position);
+		Server("ItLi%x%02%4.5%5%6%0%0%0%1%8%Cy");
+		Assert.Equal(new Vector3(4.5f, 5, 6), Obj("02(Clone)").transform.position);
 		Key("m");
 		Assert.Equal("IIQ ClDB [False]", Sent("ClDB"));
 		Host.Quit();
 		Assert.Equal(2, Count("ClDB"));
 		Assert.Equal("IIQ Out []", Sent("Out"));
+		// once destroyed, the script no longer answers the server
+		Object.Destroy(Avatar());
+		Host.Frame();
+		Server("It%x%Create%01%0%0%0%0%0%0%1%7%Bob");
+		Assert.Null(Obj("01(Clone)"));
 	}
 
 	[Fact]
@@ -81,16 +86,19 @@ public class EffectsTests : WorldTest
 		Key("c");
 		Key("o");
 		Assert.StartsWith("IIQ AdIt [09,", Sent("AdIt"));
+		// left alt with 2 or 9 toggles one code; with v or b none, on a level that maps them to none
+		Host.Hold("left alt");
+		foreach (string key in new string[] { "2", "v", "9", "b" }) Key(key);
+		Assert.Equal(new string[] { "04", "05", "01", "09", "32", "39" }, SmartFoxClientAPI.SmartFoxClient.Sent.FindAll(m => m.command == "AdIt").ConvertAll(m => (string)m.parameters[0]));
 		Assert.Null(Sent("DlIt"));
 	}
 
 	[Fact]
-	public void OutAndClnRemoveTheOwnersEffectsAndResetEverySlot()
+	public void OutAndClnRemoveTheOwnersEffectsAndClnResetsEverySlot()
 	{
 		Login("111111");
 		foreach (string reply in new string[] { "Out%x%7%Bob", "Cln%x%7%Bob" })
 		{
-			Key("c");
 			Server("It%x%Create%01%0%0%0%0%0%0%1%7%Bob");
 			Server("It%x%Create%01%0%0%0%0%0%0%1%8%Cy");
 			Server(reply);
@@ -100,8 +108,15 @@ public class EffectsTests : WorldTest
 			Server("DIt%x%Stop%01%8%Cy");
 			Host.Frame();
 		}
-		Assert.Equal(2, Count("AdIt"));
-		Assert.Null(Sent("DlIt"));
+		// another user's Out leaves my slots as they are
+		Key("c");
+		Server("Out%x%7%Bob");
+		Key("c");
+		Assert.Equal("IIQ DlIt [01]", Sent("DlIt"));
+		Key("c");
+		Server("Cln%x%7%Bob");
+		Key("c");
+		Assert.Equal(3, Count("AdIt"));
 	}
 
 	[Fact]

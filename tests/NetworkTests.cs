@@ -61,9 +61,14 @@ public class NetworkTests : WorldTest
 		Assert.DoesNotContain("Centr On", Host.Captions);
 		Server("Rctr%x%3%0%4%9%5%0");
 		Assert.Equal(Vector3.zero, Obj("LocalPlayer").transform.position);
-		Server("Rctr%x%3%0%4%1%5%0");
-		Assert.Equal(new Vector3(3, 0, 4), Obj("LocalPlayer").transform.position);
+		Server("Rctr%x%3.5%0%4%1%5%0");
+		Assert.Equal(new Vector3(3.5f, 0, 4), Obj("LocalPlayer").transform.position);
 		Assert.True(StaticSwitches.activated);
+		// once destroyed, the script no longer answers the server
+		Object.Destroy(Get<DB_Centralize>("LocalPlayer"));
+		Host.Frame();
+		Server("Rctr%x%7%0%4%1%5%0");
+		Assert.Equal(new Vector3(3.5f, 0, 4), Obj("LocalPlayer").transform.position);
 	}
 
 	[Fact]
@@ -85,13 +90,13 @@ public class NetworkTests : WorldTest
 	[Fact]
 	public void RzVpResetsTheVesselOrThePlayerOnChairZero()
 	{
-		Server("RzVp%x%1%2%3%0%0%0%1");
-		Assert.Equal(new Vector3(1, 2, 3), Obj("Vessel").transform.position);
+		Server("RzVp%x%1.5%2%3%0%0%0%1");
+		Assert.Equal(new Vector3(1.5f, 2, 3), Obj("Vessel").transform.position);
 		Obj("chair0").SendMessage("OnMouseDown");
 		Host.Frame();
 		Server("RzVp%x%5%5%5%0%0%0%1");
 		Assert.Equal(new Vector3(5, 5, 5), Obj("LocalPlayer").transform.position);
-		Assert.Equal(new Vector3(1, 2, 3), Obj("Vessel").transform.position);
+		Assert.Equal(new Vector3(1.5f, 2, 3), Obj("Vessel").transform.position);
 	}
 
 	[Fact]
@@ -127,6 +132,11 @@ public class NetworkTests : WorldTest
 		Assert.Equal(1, Get<MA_SpellOwner>("141(Clone)").ownerCode);
 		Server("DSp%x%141%1%Ann");
 		Host.Frame();
+		Assert.Null(Obj("141(Clone)"));
+		// once destroyed, the script no longer answers the server
+		Object.Destroy(Get<DB_PersonalSpells_02>("LocalPlayer"));
+		Host.Frame();
+		Server("Sp%x%141%1%Ann%z");
 		Assert.Null(Obj("141(Clone)"));
 	}
 

@@ -17,9 +17,14 @@ public class SeatsTests : WorldTest
 		Assert.False(Get<NetworkTransformSender>("LocalPlayer").enabled);
 		Host.SetAxis("Vertical", 1f);
 		Host.Frame(2);
-		Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
-		// the switch-offs started while still have all run out
-		Host.Frame(150);
+		// the switch-offs started while still do not act once the player moves
+		for (int i = 0; i < 150; i++)
+		{
+			Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
+			Host.Frame();
+		}
+		Host.SetAxis("Vertical", 0f);
+		Host.Frame(20);
 		Click("UN LOCK");
 		Assert.Null(Obj("LocalPlayer").transform.parent);
 		Assert.False(Get<AttachPlayerOnFloor>("Floor").locked);
@@ -27,11 +32,13 @@ public class SeatsTests : WorldTest
 		Obj("Floor").SendMessage("OnTriggerExit", player);
 		Host.Frame(200);
 		Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
+		Assert.False(Get<AttachPlayerOnFloor>("Floor").okForAttach);
 	}
 
 	[Fact]
 	public void FloorKeepsSyncOnWhileOnAChair()
 	{
+		Obj("Floor").SendMessage("OnTriggerStay", Get<Collider>("LocalPlayer"));
 		StaticSwitches.isOnAnyChair = true;
 		Host.Frame(200);
 		Assert.True(Get<NetworkTransformSender>("LocalPlayer").enabled);
@@ -50,12 +57,17 @@ public class SeatsTests : WorldTest
 		foreach (string trigger in new string[] { "Base", "Hatch" })
 		{
 			Transform player = Obj("LocalPlayer").transform;
-			player.parent = Obj("Vessel").transform;
 			Obj(trigger).SendMessage("OnTriggerEnter", Get<Collider>("LocalPlayer"));
 			Assert.True(Flag(trigger, "okForAttach"));
+			player.parent = Obj("Vessel").transform;
 			Click("UN LOCK");
 			Assert.Null(player.parent);
 			Assert.False(Flag(trigger, "locked"));
+			// a player whom the ship carries enters again and keeps the lock as it is
+			player.parent = Obj("Vessel").transform;
+			Obj(trigger).SendMessage("OnTriggerEnter", Get<Collider>("LocalPlayer"));
+			Assert.False(Flag(trigger, "locked"));
+			player.parent = null;
 			Click("LOCK");
 			Assert.True(Flag(trigger, "locked"));
 			Obj(trigger).SendMessage("OnTriggerExit", Get<Collider>("LocalPlayer"));
@@ -75,11 +87,16 @@ public class SeatsTests : WorldTest
 		Assert.Equal("CfSeat", Obj("chair12").tag);
 		Assert.NotNull(Obj("chair09"));
 		Assert.Null(Obj("chair"));
+		// seats without a seat script are passed over and the lowering pass still runs
+		tool.isAdjustingRotation = true;
+		tool.rotationAdjustValues = new Vector3(0, 90, 0);
+		tool.isLowering = true;
+		Obj("chair05").name = "CHAIR05";
+		Host.Frame();
+		Assert.NotNull(Obj("chair05"));
 		tool.isAddCapsCollider = true;
 		tool.isAdjustCapsCollider = true;
 		tool.isAddingComponent = true;
-		tool.isAdjustingRotation = true;
-		tool.rotationAdjustValues = new Vector3(0, 90, 0);
 		Host.Frame(2);
 		Assert.Equal(0.3f, Get<CapsuleCollider>("chair11").radius);
 		Assert.Equal("skin_B", Get<DB_CfRoomSeatManagement>("chair11").gSkin.name);
@@ -87,11 +104,8 @@ public class SeatsTests : WorldTest
 		Assert.Single(Obj("chair11").GetComponents<DB_CfRoomSeatManagement>());
 		tool.isAddCapsCollider = false;
 		tool.isRemovingCapsCollider = true;
-		tool.isLowering = true;
-		Obj("chair05").name = "CHAIR05";
 		Host.Frame();
 		Assert.Null(Get<CapsuleCollider>("chair11"));
-		Assert.NotNull(Obj("chair05"));
 	}
 
 	[Fact]
@@ -111,6 +125,11 @@ public class SeatsTests : WorldTest
 		Assert.Equal("Player", player.tag);
 		Assert.False(StaticSwitches.isOnAnyChair);
 		Assert.True(player.GetComponent<MAv_UniversalMove_01>().enabled);
+		// quitting frees the seat held, once
+		Obj("chair02").SendMessage("OnMouseDown");
+		Host.Quit();
+		Assert.Equal("FIQ DlSt [02, False]", Sent("DlSt"));
+		Assert.Equal(2, Count("DlSt"));
 	}
 
 	[Fact]
@@ -147,8 +166,8 @@ public class SeatsTests : WorldTest
 	public void VesselTakesItsPoseAndSeatsRemotePassengers()
 	{
 		Login("111111", "M%A", 7, 8);
-		Server("VesPo%x%v%1%2%3%0%0%0%1");
-		Assert.Equal(new Vector3(1, 2, 3), Obj("Vessel").transform.position);
+		Server("VesPo%x%v%1.5%2%3%0%0%0%1");
+		Assert.Equal(new Vector3(1.5f, 2, 3), Obj("Vessel").transform.position);
 		Server("StLi%x%7%1");
 		Assert.Equal("chair1", Obj("remote_7").transform.parent.name);
 		Server("UpSt%x%8%2");
@@ -159,6 +178,11 @@ public class SeatsTests : WorldTest
 		Server("DlSt%x%7%1");
 		Assert.Null(Obj("remote_7").transform.parent);
 		Assert.False(Get<DB_VesselSeatsManagement_02>("chair1").occupiedSeat);
+		// once destroyed, the script no longer answers the server
+		Object.Destroy(Get<DB_FlyShipCentralCommand>("Vessel"));
+		Host.Frame();
+		Server("VesPo%x%v%4%5%6%0%0%0%1");
+		Assert.Equal(new Vector3(1.5f, 2, 3), Obj("Vessel").transform.position);
 	}
 
 	[Fact]

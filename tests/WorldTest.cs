@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using SmartFoxClientAPI;
@@ -28,6 +29,8 @@ public abstract class WorldTest : IDisposable
 			t.GetField("levelCod", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, string.Empty);
 		}
 		Application.loadedLevel = 0;
+		// a client whose culture writes decimals with a comma; the server writes them with a dot
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 		Console.SetOut(log);
 		World.Build();
 	}

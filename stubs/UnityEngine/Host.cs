@@ -182,6 +182,11 @@ namespace UnityEngine
 			return new Coroutine();
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			routines.RemoveAll(r => (object)r.owner == owner);
+		}
+
 		static void Resume(Routine r)
 		{
 			if (!r.owner || !r.owner.gameObject.activeInHierarchy)
@@ -215,6 +220,12 @@ namespace UnityEngine
 			r.wait = r.body.Current;
 			r.frame = frame;
 			if (r.wait is WaitForSeconds) r.resumeAt = time + ((WaitForSeconds)r.wait).seconds;
+		}
+
+		// OnDestroy to a script that woke, as its object or itself is destroyed
+		internal static void Destroying(Component c)
+		{
+			if (c is MonoBehaviour && ((MonoBehaviour)c).awoken) Call((MonoBehaviour)c, "OnDestroy");
 		}
 
 		// OnApplicationQuit to every script

@@ -105,6 +105,7 @@ namespace UnityEngine
 			else
 			{
 				Component c = (Component)obj;
+				Host.Destroying(c);
 				c.gameObject.components.Remove(c);
 				c.destroyed = true;
 			}
@@ -261,6 +262,7 @@ namespace UnityEngine
 		{
 			foreach (Transform child in transform.children.ToArray()) child.gameObject.DestroyTree();
 			if (transform.parent != null) transform.parent.children.Remove(transform);
+			foreach (Component c in components.ToArray()) Host.Destroying(c);
 			foreach (Component c in components) c.destroyed = true;
 			destroyed = true;
 			Host.objects.Remove(this);
@@ -302,6 +304,8 @@ namespace UnityEngine
 		internal bool started;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
+
+		public void StopAllCoroutines() { Host.StopCoroutines(this); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}

@@ -61,13 +61,14 @@ namespace ZENDANOR.SCIFI.MALE
 			if(cm!=null&!added)
 			{
 
-				// If an attachment point with this name already exists, it is treated as added, so
-				// Update never builds a second one.
+				// If an attachment point with this name already exists, it is kept and treated as
+				// added, so Update never builds a second one.
 				CIattachmentPoint[] aps=cm.GetAllAttachmentPoints();
 				foreach(CIattachmentPoint mine in aps)
 				{
 					if(mine.name=="RSS Helmet AP")
 					{
+						thap=mine;
 						added=true;
 						break;
 					}
