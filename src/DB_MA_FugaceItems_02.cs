@@ -771,7 +771,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				index = 81;
 				InitiateEffect(typeEffect, index);
 			}
-			if (Input.GetKeyDown("2") && Input.GetKey("right shift")  && (Input.GetKey("left alt")) && EnterKeyFree() && CheckRights("82"))//chevron_z-(02,12,32,52,72,92,112)
+			if (Input.GetKeyDown("2") && (!Input.GetKey("right shift"))  && (!Input.GetKey("left alt"))  && (!Input.GetKey("up")) && EnterKeyFree() && CheckRights("82"))//chevron_z-(02,12,32,52,72,92,112)
 			{
 				typeEffect = "82";
 				index = 82;

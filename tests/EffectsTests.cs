@@ -86,10 +86,12 @@ public class EffectsTests : WorldTest
 		Key("c");
 		Key("o");
 		Assert.StartsWith("IIQ AdIt [09,", Sent("AdIt"));
-		// left alt with 2 or 9 toggles one code; with v or b none, on a level that maps them to none
+		// 2 alone, and left alt with 2 or 9, toggle one code each; left alt with v or b none, on a
+		// level that maps them to none
+		Key("2");
 		Host.Hold("left alt");
 		foreach (string key in new string[] { "2", "v", "9", "b" }) Key(key);
-		Assert.Equal(new string[] { "04", "05", "01", "09", "32", "39" }, SmartFoxClientAPI.SmartFoxClient.Sent.FindAll(m => m.command == "AdIt").ConvertAll(m => (string)m.parameters[0]));
+		Assert.Equal(new string[] { "04", "05", "01", "09", "82", "32", "39" }, SmartFoxClientAPI.SmartFoxClient.Sent.FindAll(m => m.command == "AdIt").ConvertAll(m => (string)m.parameters[0]));
 		Assert.Null(Sent("DlIt"));
 	}
 
