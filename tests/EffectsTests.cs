@@ -3,7 +3,7 @@ using Xunit;
 using ZENDANOR.SCIFI.MALE;
 using ZENDANOR.SCIFI.MALE.CONSTANTS;
 
-// job 21, the keyboard effects, job 22, the helmet, and the start's command lines
+// the keyboard effects, the helmet, and the start's command lines
 public class EffectsTests : WorldTest
 {
 	[Fact]

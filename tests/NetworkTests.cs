@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 15 and 18 to 20: login, centralizing, management and personal spells
+// login, centralizing, management and personal spells
 public class NetworkTests : WorldTest
 {
 	[Fact]

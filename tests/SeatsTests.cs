@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 12 to 14, 16 and 17: the ship's triggers, the seats and the seat tool
+// the ship's triggers, the seats and the seat tool
 public class SeatsTests : WorldTest
 {
 	[Fact]

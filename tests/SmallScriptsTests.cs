@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 1 to 11: the GUI switches, the animation menu, the small tools and the camera
+// the GUI switches, the animation menu, the small tools and the camera
 public class SmallScriptsTests : WorldTest
 {
 	[Fact]
