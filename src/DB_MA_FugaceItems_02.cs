@@ -339,11 +339,8 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	private bool EnterKeyFree()
 	{
 		GameObject 				father	= GameObject.Find("NetworkController"); //par NetworkController
-		DB_GlobalGUI_00 		script	= (DB_GlobalGUI_00)father.GetComponent<DB_GlobalGUI_00>();
+		DB_GlobalGUI_00 		script	= father.GetComponent<DB_GlobalGUI_00>();
 		
-		if(script)
-		{
-		}
 		// Throws if NetworkController has no DB_GlobalGUI_00.
 		return script.enter;
 	}
@@ -353,9 +350,6 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	void Update () 
 	{
 
-		//verif nom niveau
-		string velevelCod = levelCod;	
-		
 		// Captured every frame so that a create request carries the pose at the moment of the
 		// press.
 		x 	=	this.transform.position.x;
@@ -1091,9 +1085,8 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	/// </summary>
 	private void CleanDataBase()
 	{
-		bool a = false;
 		ArrayList sfsObj = new ArrayList();
-		sfsObj.Add(a);
+		sfsObj.Add(false);
 		smartFox.SendXtMessage(extensionName, "ClDB", sfsObj, "str");
 	}
 	
@@ -1249,440 +1242,439 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	/// </summary>
 	void StartRemoteEffect(string itemCode, float xx, float yy, float zz, float tt, float uu, float vv, float ww, int spellOwnerId, string spellOwnerName) 
 	{
-		bool v = true;
 		switch(itemCode) 
 		{
 		
 		case "01":		
-			Generate01(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate01(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 		
 		case "02":
-			Generate02(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate02(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "03":
-			Generate03(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate03(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "04":
-			Generate04(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate04(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "05":
-			Generate05(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate05(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "06":
-			Generate06(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate06(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "07":
-			Generate07(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate07(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "08":
-			Generate08(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate08(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "09":
-			Generate09(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate09(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "10":
-			Generate10(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate10(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "11":
-			Generate11(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate11(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "12":
-			Generate12(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate12(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "13":
-			Generate13(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate13(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "14":
-			Generate14(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate14(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "15":
-			Generate15(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate15(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "16":
-			Generate16(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate16(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 
 		case "21":
-			Generate21(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate21(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "22":
-			Generate22(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate22(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "23":
-			Generate23(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate23(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "24":
-			Generate24(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate24(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "25":
-			Generate25(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate25(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "26":
-			Generate26(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate26(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "27":
-			Generate27(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate27(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "28":
-			Generate28(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate28(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "29":
-			Generate29(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate29(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "30":
-			Generate30(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate30(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "31":
-			Generate31(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate31(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "32":
-			Generate32(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate32(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "33":
-			Generate33(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate33(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "34":
-			Generate34(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate34(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "35":
-			Generate35(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate35(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "36":
-			Generate36(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate36(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "37":
-			Generate37(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate37(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "38":
-			Generate38(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate38(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "39":
-			Generate39(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate39(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "40":
-			Generate40(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate40(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "41":
-			Generate41(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate41(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "42":
-			Generate42(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate42(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "43":
-			Generate43(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate43(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "44":
-			Generate44(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate44(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "45":
-			Generate45(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate45(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "46":
-			Generate46(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate46(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "47":
-			Generate47(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate47(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "48":
-			Generate48(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate48(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "49":
-			Generate49(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate49(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "50":
-			Generate50(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate50(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "51":
-			Generate51(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate51(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "52":
-			Generate52(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate52(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "53":
-			Generate53(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate53(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "54":
-			Generate54(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate54(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "55":
-			Generate55(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate55(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "56":
-			Generate56(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate56(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "57":
-			Generate57(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate57(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "58":
-			Generate58(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate58(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "59":
-			Generate59(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate59(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "60":
-			Generate60(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate60(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 
 		case "61":
-			Generate61(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate61(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "62":
-			Generate62(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate62(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "63":
-			Generate63(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate63(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "64":
-			Generate64(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate64(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "65":
-			Generate65(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate65(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 				
 		case "80":
-			Generate80(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate80(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "81":
-			Generate81(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate81(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "82":
-			Generate82(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate82(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "83":
-			Generate83(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate83(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "84":
-			Generate84(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate84(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "85":
-			Generate85(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate85(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "86":
-			Generate86(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate86(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "87":
-			Generate87(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate87(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 		
 		case "88":
-			Generate88(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate88(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "89":
-			Generate89(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate89(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;	
 			
 		case "90":
-			Generate90(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate90(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "91":
-			Generate91(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate91(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "92":
-			Generate92(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate92(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "93":
-			Generate93(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate93(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "94":
-			Generate94(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate94(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "95":
-			Generate95(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate95(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "96":
-			Generate96(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate96(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "97":
-			Generate97(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate97(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 		
 		case "98":
-			Generate98(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate98(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "99":
-			Generate99(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate99(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 
 		case "100":
-			Generate100(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate100(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "101":
-			Generate101(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate101(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "102":
-			Generate102(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate102(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "103":
-			Generate103(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate103(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "104":
-			Generate104(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate104(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "105":
-			Generate105(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate105(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "106":
-			Generate106(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate106(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "107":
-			Generate107(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate107(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "108":
-			Generate108(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate108(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "109":
-			Generate109(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate109(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 
 		case "110":
-			Generate110(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate110(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "111":
-			Generate111(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate111(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "112":
-			Generate112(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate112(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "120":
-			Generate120(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate120(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;	
 				
 		case "121":
-			Generate121(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate121(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "122":
-			Generate122(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate122(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "123":
-			Generate123(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate123(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "124":
-			Generate124(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate124(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "125":
-			Generate125(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate125(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "126":
-			Generate126(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate126(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "127":
-			Generate127(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate127(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "128":
-			Generate128(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate128(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "129":
-			Generate129(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate129(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "130":
-			Generate130(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate130(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "131":
-			Generate131(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate131(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 			
 		case "132":
-			Generate132(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate132(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;
 				
 		case "140":
-			Generate140(v, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
+			Generate140(true, xx, yy, zz, tt, uu, vv, ww, spellOwnerId, spellOwnerName);
 			break;	
 		}
 		
@@ -3166,7 +3158,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _01 )
 		{
 			GameObject _01ParticulesClone 	= (GameObject) Instantiate(emitter01,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_01ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _01ParticulesClone.GetComponent<MA_SpellOwner>();
 			// ownerCode is the key StopOneSpell and Generate00 use to find this instance later.
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
@@ -3183,7 +3175,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _02 )
 		{
 			GameObject _02ParticulesClone 	= (GameObject) Instantiate(emitter02,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_02ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _02ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3199,7 +3191,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _03 )
 		{
 			GameObject _03ParticulesClone 	= (GameObject) Instantiate(emitter03,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_03ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _03ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3215,7 +3207,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _04 )
 		{
 			GameObject _04ParticulesClone 	= (GameObject) Instantiate(emitter04,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_04ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _04ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3231,7 +3223,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _05 )
 		{
 			GameObject _05ParticulesClone 	= (GameObject) Instantiate(emitter05,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_05ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _05ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3247,7 +3239,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _06 )
 		{
 			GameObject _06ParticulesClone 	= (GameObject) Instantiate(emitter06,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_06ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _06ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3263,7 +3255,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _07 )
 		{
 			GameObject _07ParticulesClone 	= (GameObject) Instantiate(emitter07,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_07ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _07ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3279,7 +3271,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _08 )
 		{
 			GameObject _08ParticulesClone 	= (GameObject) Instantiate(emitter08,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_08ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _08ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3296,7 +3288,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _09 )
 		{
 			GameObject _09ParticulesClone 	= (GameObject) Instantiate(emitter09,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script							= (MA_SpellOwner)_09ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script							= _09ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3312,7 +3304,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _10 )
 		{
 			GameObject _10ParticulesClone 			= (GameObject) Instantiate(emitter10,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_10ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _10ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3328,7 +3320,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _11 )
 		{
 			GameObject _11ParticulesClone 			= (GameObject) Instantiate(emitter11,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_11ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _11ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3344,7 +3336,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _12 )
 		{
 			GameObject _12ParticulesClone 			= (GameObject) Instantiate(emitter12,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_12ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _12ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3360,7 +3352,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _13 )
 		{
 			GameObject _13ParticulesClone 			= (GameObject) Instantiate(emitter13,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_13ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _13ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3376,7 +3368,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _14 )
 		{
 			GameObject _14ParticulesClone 			= (GameObject) Instantiate(emitter14,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_14ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _14ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3392,7 +3384,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _15 )
 		{
 			GameObject _15ParticulesClone 			= (GameObject) Instantiate(emitter15,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_15ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _15ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3408,7 +3400,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _16 )
 		{
 			GameObject _16ParticulesClone 			= (GameObject) Instantiate(emitter16,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_16ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _16ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3424,7 +3416,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _21 )
 		{
 			GameObject _21ParticulesClone 			= (GameObject) Instantiate(emitter21,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_21ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _21ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3440,7 +3432,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _22 )
 		{
 			GameObject _22ParticulesClone 			= (GameObject) Instantiate(emitter22,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_22ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _22ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3456,7 +3448,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _23 )
 		{
 			GameObject _23ParticulesClone 			= (GameObject) Instantiate(emitter23,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_23ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _23ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3472,7 +3464,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _24 )
 		{
 			GameObject _24ParticulesClone 			= (GameObject) Instantiate(emitter24,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_24ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _24ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3488,7 +3480,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _25 )
 		{
 			GameObject _25ParticulesClone 			= (GameObject) Instantiate(emitter25,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_25ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _25ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3504,7 +3496,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _26 )
 		{
 			GameObject _26ParticulesClone 			= (GameObject) Instantiate(emitter26,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_26ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _26ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3520,7 +3512,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _27 )
 		{
 			GameObject _27ParticulesClone 			= (GameObject) Instantiate(emitter27,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_27ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _27ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3536,7 +3528,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _28 )
 		{
 			GameObject _28ParticulesClone 			= (GameObject) Instantiate(emitter28,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_28ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _28ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3552,7 +3544,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _29 )
 		{
 			GameObject _29ParticulesClone 			= (GameObject) Instantiate(emitter29,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_29ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _29ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3568,7 +3560,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _30 )
 		{
 			GameObject _30ParticulesClone 			= (GameObject) Instantiate(emitter30,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_30ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _30ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -3584,7 +3576,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _31 )
 		{
 			GameObject _31ParticulesClone 			= (GameObject) Instantiate(emitter31,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_31ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _31ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3600,7 +3592,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _32 )
 		{
 			GameObject _32ParticulesClone 			= (GameObject) Instantiate(emitter32,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_32ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _32ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3616,7 +3608,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _33 )
 		{
 			GameObject _33ParticulesClone 			= (GameObject) Instantiate(emitter33,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_33ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _33ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3632,7 +3624,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _34 )
 		{
 			GameObject _34ParticulesClone 			= (GameObject) Instantiate(emitter34,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_34ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _34ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3648,7 +3640,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _35 )
 		{
 			GameObject _35ParticulesClone 			= (GameObject) Instantiate(emitter35,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_35ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _35ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3664,7 +3656,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _36 )
 		{
 			GameObject _36ParticulesClone 			= (GameObject) Instantiate(emitter36,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_36ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _36ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3680,7 +3672,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _37 )
 		{
 			GameObject _37ParticulesClone 			= (GameObject) Instantiate(emitter37,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_37ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _37ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3696,7 +3688,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _38 )
 		{
 			GameObject _38ParticulesClone 			= (GameObject) Instantiate(emitter38,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_38ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _38ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3712,7 +3704,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _39 )
 		{
 			GameObject _39ParticulesClone 			= (GameObject) Instantiate(emitter39,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_39ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _39ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3728,7 +3720,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _40 )
 		{
 			GameObject _40ParticulesClone 			= (GameObject) Instantiate(emitter40,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_40ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _40ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3744,7 +3736,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _41 )
 		{
 			GameObject _41ParticulesClone 			= (GameObject) Instantiate(emitter41,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_41ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _41ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3760,7 +3752,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _42 )
 		{
 			GameObject _42ParticulesClone 			= (GameObject) Instantiate(emitter42,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_42ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _42ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3776,7 +3768,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _43 )
 		{
 			GameObject _43ParticulesClone 			= (GameObject) Instantiate(emitter43,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_43ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _43ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3792,7 +3784,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _44 )
 		{
 			GameObject _44ParticulesClone 			= (GameObject) Instantiate(emitter44,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_44ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _44ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3808,7 +3800,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _45 )
 		{
 			GameObject _45ParticulesClone 			= (GameObject) Instantiate(emitter45,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_45ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _45ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3824,7 +3816,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _46 )
 		{
 			GameObject _46ParticulesClone 			= (GameObject) Instantiate(emitter46,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_46ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _46ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3840,7 +3832,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _47 )
 		{
 			GameObject _47ParticulesClone 			= (GameObject) Instantiate(emitter47,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_47ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _47ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3856,7 +3848,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _48 )
 		{
 			GameObject _48ParticulesClone 			= (GameObject) Instantiate(emitter48,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_48ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _48ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3872,7 +3864,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _49 )
 		{
 			GameObject _49ParticulesClone 			= (GameObject) Instantiate(emitter49,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_49ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _49ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3888,7 +3880,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _50 )
 		{
 			GameObject _50ParticulesClone 			= (GameObject) Instantiate(emitter50,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_50ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _50ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3904,7 +3896,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _51 )
 		{
 			GameObject _51ParticulesClone 			= (GameObject) Instantiate(emitter51,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_51ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _51ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3920,7 +3912,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _52 )
 		{
 			GameObject _52ParticulesClone 			= (GameObject) Instantiate(emitter52,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_52ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _52ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3936,7 +3928,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _53 )
 		{
 			GameObject _53ParticulesClone 			= (GameObject) Instantiate(emitter53,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_53ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _53ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3952,7 +3944,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _54 )
 		{
 			GameObject _54ParticulesClone 			= (GameObject) Instantiate(emitter54,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_54ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _54ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3968,7 +3960,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _55 )
 		{
 			GameObject _55ParticulesClone 			= (GameObject) Instantiate(emitter55,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_55ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _55ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -3984,7 +3976,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _56 )
 		{
 			GameObject _56ParticulesClone 			= (GameObject) Instantiate(emitter56,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_56ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _56ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;			
 		}
@@ -4000,7 +3992,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _57 )
 		{
 			GameObject _57ParticulesClone 			= (GameObject) Instantiate(emitter57,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_57ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _57ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4016,7 +4008,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _58 )
 		{
 			GameObject _58ParticulesClone 			= (GameObject) Instantiate(emitter58,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_58ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _58ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4032,7 +4024,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _59 )
 		{
 			GameObject _59ParticulesClone 			= (GameObject) Instantiate(emitter59,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_59ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _59ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4048,7 +4040,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _60 )
 		{
 			GameObject _60ParticulesClone 			= (GameObject) Instantiate(emitter60,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_60ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _60ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4064,7 +4056,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _61 )
 		{
 			GameObject _61ParticulesClone 			= (GameObject) Instantiate(emitter61,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_61ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _61ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4080,7 +4072,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _62 )
 		{
 			GameObject _62ParticulesClone 			= (GameObject) Instantiate(emitter62,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_62ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _62ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4096,7 +4088,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _63 )
 		{
 			GameObject _63ParticulesClone 			= (GameObject) Instantiate(emitter63,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_63ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _63ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4112,7 +4104,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _64 )
 		{
 			GameObject _64ParticulesClone 			= (GameObject) Instantiate(emitter64,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_64ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _64ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4128,7 +4120,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _65 )
 		{
 			GameObject _65ParticulesClone 			= (GameObject) Instantiate(emitter65,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_65ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _65ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4144,7 +4136,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _80 )
 		{
 			GameObject _80ParticulesClone 			= (GameObject) Instantiate(emitter80,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_80ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _80ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4160,7 +4152,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _81 )
 		{
 			GameObject _81ParticulesClone 			= (GameObject) Instantiate(emitter81,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_81ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _81ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4176,7 +4168,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _82 )
 		{
 			GameObject _82ParticulesClone 			= (GameObject) Instantiate(emitter82,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_82ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _82ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4192,7 +4184,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _83 )
 		{
 			GameObject _83ParticulesClone 			= (GameObject) Instantiate(emitter83,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_83ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _83ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4208,7 +4200,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _84 )
 		{
 			GameObject _84ParticulesClone 			= (GameObject) Instantiate(emitter84,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_84ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _84ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4224,7 +4216,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _85 )
 		{
 			GameObject _85ParticulesClone 			= (GameObject) Instantiate(emitter85,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_85ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _85ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4240,7 +4232,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _86 )
 		{
 			GameObject _86ParticulesClone 			= (GameObject) Instantiate(emitter86,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_86ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _86ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4256,7 +4248,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _87 )
 		{
 			GameObject _87ParticulesClone 			= (GameObject) Instantiate(emitter87,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_87ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _87ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4272,7 +4264,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _88 )
 		{
 			GameObject _88ParticulesClone 			= (GameObject) Instantiate(emitter88,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_88ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _88ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4288,7 +4280,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _89 )
 		{
 			GameObject _89ParticulesClone 			= (GameObject) Instantiate(emitter89,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_89ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _89ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4304,7 +4296,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _90 )
 		{
 			GameObject _90ParticulesClone 			= (GameObject) Instantiate(emitter90,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_90ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _90ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4320,7 +4312,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _91 )
 		{
 			GameObject _91ParticulesClone 			= (GameObject) Instantiate(emitter91,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_91ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _91ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4336,7 +4328,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _92 )
 		{
 			GameObject _92ParticulesClone 			= (GameObject) Instantiate(emitter92,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_92ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _92ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4352,7 +4344,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _93 )
 		{
 			GameObject _93ParticulesClone 			= (GameObject) Instantiate(emitter93,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_93ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _93ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4368,7 +4360,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _94 )
 		{
 			GameObject _94ParticulesClone 			= (GameObject) Instantiate(emitter94,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_94ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _94ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4384,7 +4376,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _95 )
 		{
 			GameObject _95ParticulesClone 			= (GameObject) Instantiate(emitter95,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_95ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _95ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4400,7 +4392,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _96 )
 		{
 			GameObject _96ParticulesClone 			= (GameObject) Instantiate(emitter96,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_96ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _96ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4416,7 +4408,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _97 )
 		{
 			GameObject _97ParticulesClone 			= (GameObject) Instantiate(emitter97,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_97ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _97ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4432,7 +4424,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _98 )
 		{
 			GameObject _98ParticulesClone 			= (GameObject) Instantiate(emitter98,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_98ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _98ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4448,7 +4440,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _99 )
 		{
 			GameObject _99ParticulesClone 			= (GameObject) Instantiate(emitter99,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_99ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _99ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4464,7 +4456,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _100 )
 		{
 			GameObject _100ParticulesClone 			= (GameObject) Instantiate(emitter100,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_100ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _100ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4480,7 +4472,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _101 )
 		{
 			GameObject _101ParticulesClone 			= (GameObject) Instantiate(emitter101,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_101ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _101ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4496,7 +4488,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _102 )
 		{
 			GameObject _102ParticulesClone 			= (GameObject) Instantiate(emitter102,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_102ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _102ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4512,7 +4504,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _103 )
 		{
 			GameObject _103ParticulesClone 			= (GameObject) Instantiate(emitter103,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_103ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _103ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4528,7 +4520,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _104 )
 		{
 			GameObject _104ParticulesClone 			= (GameObject) Instantiate(emitter104,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_104ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _104ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4544,7 +4536,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _105 )
 		{
 			GameObject _105ParticulesClone 			= (GameObject) Instantiate(emitter105,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_105ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _105ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4560,7 +4552,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _106 )
 		{
 			GameObject _106ParticulesClone 			= (GameObject) Instantiate(emitter106,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_106ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _106ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4576,7 +4568,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _107 )
 		{
 			GameObject _107ParticulesClone 			= (GameObject) Instantiate(emitter107,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_107ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _107ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4592,7 +4584,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _108 )
 		{
 			GameObject _108ParticulesClone 			= (GameObject) Instantiate(emitter108,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_108ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _108ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4608,7 +4600,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _109 )
 		{
 			GameObject _109ParticulesClone 			= (GameObject) Instantiate(emitter109,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_109ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _109ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4624,7 +4616,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _110 )
 		{
 			GameObject _110ParticulesClone 			= (GameObject) Instantiate(emitter110,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_110ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _110ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4640,7 +4632,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _111 )
 		{
 			GameObject _111ParticulesClone 			= (GameObject) Instantiate(emitter111,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_111ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _111ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4656,7 +4648,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _112 )
 		{
 			GameObject _112ParticulesClone 			= (GameObject) Instantiate(emitter112,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_112ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _112ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4672,7 +4664,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _120 )
 		{
 			GameObject _120ParticulesClone 			= (GameObject) Instantiate(emitter120,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_120ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _120ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4688,7 +4680,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _121 )
 		{
 			GameObject _121ParticulesClone 			= (GameObject) Instantiate(emitter121,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_121ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _121ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4704,7 +4696,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _122 )
 		{
 			GameObject _122ParticulesClone 			= (GameObject) Instantiate(emitter122,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_122ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _122ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4720,7 +4712,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _123 )
 		{
 			GameObject _123ParticulesClone 			= (GameObject) Instantiate(emitter123,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_123ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _123ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4736,7 +4728,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _124 )
 		{
 			GameObject _124ParticulesClone 			= (GameObject) Instantiate(emitter124,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_124ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _124ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4752,7 +4744,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _125 )
 		{
 			GameObject _125ParticulesClone 			= (GameObject) Instantiate(emitter125,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_125ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _125ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4768,7 +4760,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _126 )
 		{
 			GameObject _126ParticulesClone 			= (GameObject) Instantiate(emitter126,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_126ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _126ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4784,7 +4776,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _127 )
 		{
 			GameObject _127ParticulesClone 			= (GameObject) Instantiate(emitter127,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_127ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _127ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4800,7 +4792,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _128 )
 		{
 			GameObject _128ParticulesClone 			= (GameObject) Instantiate(emitter128,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_128ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _128ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4816,7 +4808,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _129 )
 		{
 			GameObject _129ParticulesClone 			= (GameObject) Instantiate(emitter129,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_129ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _129ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4832,7 +4824,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _130 )
 		{
 			GameObject _130ParticulesClone 			= (GameObject) Instantiate(emitter130,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_130ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _130ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4848,7 +4840,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _131 )
 		{
 			GameObject _131ParticulesClone 			= (GameObject) Instantiate(emitter131,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_131ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _131ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4864,7 +4856,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _132 )
 		{
 			GameObject _132ParticulesClone 			= (GameObject) Instantiate(emitter132,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_132ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _132ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
@@ -4880,7 +4872,7 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 		if ( _140 )
 		{
 			GameObject _140ParticulesClone 			= (GameObject) Instantiate(emitter140,new Vector3(x, y, z), new Quaternion (t, u, v, w)); 
-			MA_SpellOwner script						= (MA_SpellOwner)_140ParticulesClone.GetComponent<MA_SpellOwner>();
+			MA_SpellOwner script						= _140ParticulesClone.GetComponent<MA_SpellOwner>();
 			script.ownerCode		        		=	spOwnId;
 			script.ownerName						=	spOwnNam;
 		}
