@@ -338,8 +338,8 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	/// </summary>
 	private bool EnterKeyFree()
 	{
-		GameObject 				father	= GameObject.Find("NetworkController"); //par NetworkController
-		DB_GlobalGUI_00 		script	= father.GetComponent<DB_GlobalGUI_00>();
+		GameObject 				netControl	= GameObject.Find("NetworkController"); //par NetworkController
+		DB_GlobalGUI_00 		script	= netControl.GetComponent<DB_GlobalGUI_00>();
 		
 		// Throws if NetworkController has no DB_GlobalGUI_00.
 		return script.enter;
@@ -1219,9 +1219,9 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 				
 				
 				case "Cln":
-					int sipeIdNr = System.Int32.Parse(userVars[2]);
-					string sipeName = userVars[3];					
-					Generate00(sipeIdNr, sipeName);
+					int cleanedIdNr = System.Int32.Parse(userVars[2]);
+					string cleanedName = userVars[3];					
+					Generate00(cleanedIdNr, cleanedName);
 					
 					for (int i=0; i<tab.Length; i++)
 					{
@@ -3126,11 +3126,11 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	/// </summary>
 	private void Generate00(int spellIdNr, string spellName) // stopper les effets
 	{
-		GameObject[] Tab = GameObject.FindGameObjectsWithTag("Spell");
+		GameObject[] spells = GameObject.FindGameObjectsWithTag("Spell");
 		
-		if (Tab != null)
+		if (spells != null)
 		{
-			foreach (GameObject item in Tab)
+			foreach (GameObject item in spells)
 			{
 				MA_SpellOwner script = item.GetComponent<MA_SpellOwner>();
 				
@@ -4890,21 +4890,21 @@ public class DB_MA_FugaceItems_02 : MonoBehaviour {
 	/// </summary>
 	private void StopOneSpell(string spellToStop, int spOwnID, string spOwnNa)
 	{
-		GameObject[] Tab = GameObject.FindGameObjectsWithTag("Spell"); 
+		GameObject[] spells = GameObject.FindGameObjectsWithTag("Spell"); 
 		
-		if (Tab != null)
+		if (spells != null)
 		{
-			foreach (GameObject item in Tab) 
+			foreach (GameObject item in spells) 
 			{
 				if(item.name == spellToStop + "(Clone)")
 				{
 					MA_SpellOwner script = item.GetComponent<MA_SpellOwner>();
 				
-					int seqId = script.ownerCode;
+					int ownerCode = script.ownerCode;
 					
 					// FindGameObjectsWithTag already limited the list to "Spell", so the tag test
 					// repeats that filter.
-					if(item.tag == "Spell" && spOwnID == seqId)
+					if(item.tag == "Spell" && spOwnID == ownerCode)
 					{
 						Destroy(item);
 					}				
