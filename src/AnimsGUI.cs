@@ -7,14 +7,14 @@ public class AnimsGUI : MonoBehaviour
 	public GUISkin gSkin;												//Plug Different GUI skin in here
 	public int guiDepth;												//Plug this in to organise your GUI Depth layers
 	public Color colour;												//In case you need additional colour manipulation alter this colour
-	private string buttonname_01;
+	private string buttonName;
 
 	private bool click;
 
 	private MAv_UniversalMove_01 moveCtrlScript;
 
 	/// To begin with referencing the existing script
-	private SimpleMove06_Anims script_00;
+	private SimpleMove06_Anims animScript;
 
 	void Start()
 	{
@@ -43,15 +43,15 @@ public class AnimsGUI : MonoBehaviour
 			// undoing any earlier switch to the robot's controller.
 			if (StaticSwitches.LinkedToRobot == false){
 				moveCtrlScript = GetComponent<MAv_UniversalMove_01>();
-				buttonname_01 = ("Player\nAnims");
+				buttonName = "Player\nAnims";
 			}
 			else{
-				buttonname_01 = ("Robot\nAnims");
+				buttonName = "Robot\nAnims";
 			}
 
 			// Anchored to the bottom-right corner: on an 800x600 screen this is at x=450, y=550,
 			// 43 pixels square.
-			if (GUI.Button(new Rect(Screen.width - 350, Screen.height - 50, 43, 43), buttonname_01))
+			if (GUI.Button(new Rect(Screen.width - 350, Screen.height - 50, 43, 43), buttonName))
 			{	if (StaticSwitches.LinkedToRobot == false){
 					moveCtrlScript.externalAnims =  false;
 				}
@@ -93,9 +93,9 @@ public class AnimsGUI : MonoBehaviour
 					if (StaticSwitches.LinkedToRobot == false){
 						// On the avatar path the animation script is looked up in children, since
 						// it sits below the object carrying this component.
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Cercle();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Cercle();
 						}
 					}
 					else
@@ -103,9 +103,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Cercle();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Cercle();
 							}
 						}
 					}
@@ -115,9 +115,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Connect")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Connect();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Connect();
 						}
 					}
 					else
@@ -125,9 +125,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Connect();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Connect();
 							}
 						}
 					}
@@ -137,9 +137,9 @@ public class AnimsGUI : MonoBehaviour
 					if (GUILayout.Button("Dance 1")){
 						moveCtrlScript.externalAnims = true;
 						if (StaticSwitches.LinkedToRobot == false){
-							script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Dance1();
+							animScript = GetComponentInChildren<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Dance1();
 							}
 						}
 						else
@@ -147,9 +147,9 @@ public class AnimsGUI : MonoBehaviour
 							GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 							if (myRobot != null)
 							{
-								script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-								if (script_00){
-									script_00.Dance1();
+								animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+								if (animScript){
+									animScript.Dance1();
 								}
 							}
 						}
@@ -158,9 +158,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Dance 2")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Dance2();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Dance2();
 						}
 					}
 					else
@@ -168,9 +168,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Dance2();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Dance2();
 							}
 						}
 					}
@@ -179,9 +179,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Dance 3")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Dance3();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Dance3();
 						}
 					}
 					else
@@ -189,9 +189,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Dance3();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Dance3();
 							}
 						}
 					}
@@ -201,9 +201,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Double Flip")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.DoubleFlip();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.DoubleFlip();
 						}
 					}
 					else
@@ -211,9 +211,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.DoubleFlip();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.DoubleFlip();
 							}
 						}
 					}
@@ -223,9 +223,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Lotus")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Lotus();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Lotus();
 						}
 					}
 					else
@@ -233,9 +233,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Lotus();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Lotus();
 							}
 						}
 					}
@@ -245,9 +245,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Jump")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Jump();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Jump();
 						}
 					}
 					else
@@ -255,9 +255,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Jump();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Jump();
 							}
 						}
 					}
@@ -267,9 +267,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Sleep")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Sleep();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Sleep();
 						}
 					}
 					else
@@ -277,9 +277,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Sleep();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Sleep();
 							}
 						}
 					}
@@ -289,9 +289,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Transat")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Transat();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Transat();
 						}
 					}
 					else
@@ -299,9 +299,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Transat();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Transat();
 							}
 						}
 					}
@@ -311,9 +311,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Turn")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Turn();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Turn();
 						}
 					}
 					else
@@ -321,9 +321,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Turn();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Turn();
 							}
 						}
 					}
@@ -333,9 +333,9 @@ public class AnimsGUI : MonoBehaviour
 				if (GUILayout.Button("Wave")){
 					moveCtrlScript.externalAnims = true;
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Wave();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Wave();
 						}
 					}
 					else
@@ -343,9 +343,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Wave();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Wave();
 							}
 						}
 					}
@@ -359,9 +359,9 @@ public class AnimsGUI : MonoBehaviour
 					moveCtrlScript.externalAnims = false;
 
 					if (StaticSwitches.LinkedToRobot == false){
-						script_00 = GetComponentInChildren<SimpleMove06_Anims>();
-						if (script_00){
-							script_00.Idle();
+						animScript = GetComponentInChildren<SimpleMove06_Anims>();
+						if (animScript){
+							animScript.Idle();
 						}
 					}
 					else
@@ -369,9 +369,9 @@ public class AnimsGUI : MonoBehaviour
 						GameObject myRobot = GameObject.FindGameObjectWithTag("myRobot");
 						if (myRobot != null)
 						{
-							script_00 = myRobot.GetComponent<SimpleMove06_Anims>();
-							if (script_00){
-								script_00.Idle();
+							animScript = myRobot.GetComponent<SimpleMove06_Anims>();
+							if (animScript){
+								animScript.Idle();
 							}
 						}
 					}

@@ -29,28 +29,28 @@ public class GUI_Buttons : MonoBehaviour
 	GUI.skin = skin; 
 
 // The caption shows the action a press will take: "Off" while the panel is on.
-string _text00 = "Chat\n";
+string chatCaption = "Chat\n";
 if (readyToFire_00)
 {
-	_text00 += "Off";
+	chatCaption += "Off";
 }
 else
 {
-	_text00 += "On";
+	chatCaption += "On";
 }
 
-string _text01 = "Web\n";
+string webCaption = "Web\n";
 if (readyToFire_01)
 {
-	_text01 += "Off";
+	webCaption += "Off";
 }
 else
 {
-	_text01 += "On";
+	webCaption += "On";
 }
 
 // Chat and Web sit 50 pixels apart at the bottom right, left of the animation button at width-350.
-if (GUI.Button(new Rect(Screen.width -450, Screen.height - 50, 43, 43), _text00))
+if (GUI.Button(new Rect(Screen.width -450, Screen.height - 50, 43, 43), chatCaption))
 {
 	if (readyToFire_00)
 	{
@@ -64,7 +64,7 @@ if (GUI.Button(new Rect(Screen.width -450, Screen.height - 50, 43, 43), _text00)
 	}
 }
 
-if (GUI.Button(new Rect(Screen.width -400, Screen.height -50, 43, 43), _text01))
+if (GUI.Button(new Rect(Screen.width -400, Screen.height -50, 43, 43), webCaption))
 {
 	if (readyToFire_01)
 	{
