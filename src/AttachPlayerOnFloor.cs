@@ -21,7 +21,7 @@ public class AttachPlayerOnFloor : MonoBehaviour
 	private GameObject 			ship;
 	private NetworkTransformSender 	scriptNTS;
 
-	private MAv_UniversalMove_01 	scriptAttach;
+	private MAv_UniversalMove_01 	scriptMove;
 
 	private GameObject localPlayer;
 	
@@ -29,7 +29,7 @@ public class AttachPlayerOnFloor : MonoBehaviour
 	{
 		localPlayer = GameObject.FindGameObjectWithTag("Player");
 		scriptNTS = localPlayer.GetComponent<NetworkTransformSender>();
-		scriptAttach = localPlayer.GetComponent<MAv_UniversalMove_01>();
+		scriptMove = localPlayer.GetComponent<MAv_UniversalMove_01>();
 		
 		//Get pointers to GameObject
 		ship  = GameObject.FindGameObjectWithTag("Vessel");
@@ -49,7 +49,7 @@ okForAttach = false;
 else{
 
 		//targets the state from the Unity Navigator Script
-		isAutonomouslyMoving = scriptAttach.isMakingWay;
+		isAutonomouslyMoving = scriptMove.isMakingWay;
 		
 		if (locked)//with double-locking / it works, weird enough
 		{

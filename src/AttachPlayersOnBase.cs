@@ -21,7 +21,7 @@ public class AttachPlayersOnBase : MonoBehaviour
 
 	private NetworkTransformSender 	scriptNTS;
 
-	private MAv_UniversalMove_01 	scriptAttach;
+	private MAv_UniversalMove_01 	scriptMove;
 
 	private GameObject localPlayer;
 
@@ -29,7 +29,7 @@ public class AttachPlayersOnBase : MonoBehaviour
 	{	
 		localPlayer = GameObject.FindGameObjectWithTag("Player");
 		scriptNTS = localPlayer.GetComponent<NetworkTransformSender>();
-		scriptAttach = localPlayer.GetComponent<MAv_UniversalMove_01>();
+		scriptMove = localPlayer.GetComponent<MAv_UniversalMove_01>();
 
 		//Get pointers to GameObject
 		ship  = GameObject.FindGameObjectWithTag("Vessel");

@@ -86,12 +86,12 @@ public class DB_CfRoomCentralCmd : MonoBehaviour
 
             // The fields are separated by '%'. Field 0 is the command, field 2 is the user id and
             // field 3 is the seat number.
-            string[] vecK = incomingMessage.Split('%');
-            switch (vecK[0])
+            string[] subs = incomingMessage.Split('%');
+            switch (subs[0])
             {
                 case "AuLi":
-                    rem_dbSfsId = vecK[2];
-                    rem_dbSeat = vecK[3];
+                    rem_dbSfsId = subs[2];
+                    rem_dbSeat = subs[3];
 
                     seatN = int.Parse(rem_dbSeat);
 
@@ -108,8 +108,8 @@ public class DB_CfRoomCentralCmd : MonoBehaviour
 
                 case "UpAu":
                     Debug.Log(" SUIS DANS UPST......................");
-                    rem_newPaxId = vecK[2];
-                    rem_newPaxSeat = vecK[3];
+                    rem_newPaxId = subs[2];
+                    rem_newPaxSeat = subs[3];
 
                     int newPaxSfsId = int.Parse(rem_newPaxId);
                     int newPaxSeatId = int.Parse(rem_newPaxSeat);
@@ -135,8 +135,8 @@ public class DB_CfRoomCentralCmd : MonoBehaviour
 
                 case "DlAu":
                     Debug.Log(" ConfRoom, SUIS DANS DlAu......................");
-                    rem_LeavingPaxId = vecK[2];
-                    rem_SeatLeft = vecK[3];
+                    rem_LeavingPaxId = subs[2];
+                    rem_SeatLeft = subs[3];
 
                     int newSeatLeft = int.Parse(rem_SeatLeft);
                     DB_CfRoomSeatManagement seatUninstallPxScript = seat_[newSeatLeft].GetComponent<DB_CfRoomSeatManagement>();

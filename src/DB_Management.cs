@@ -22,7 +22,7 @@ public class DB_Management : MonoBehaviour {
 	private GameObject mainVessel;
 	private GameObject seat_00;
 	private DB_VesselSeatsManagement_02 seat00_Script;
-	private DB_PersonalSpells_02 persoSpell03_Script; 
+	private DB_PersonalSpells_02 persoSpell_Script; 
 	private DB_SeatOnMyOwnShuttle seatShuttleScript;
 
 
@@ -65,7 +65,7 @@ public class DB_Management : MonoBehaviour {
 		}
 
 
-		persoSpell03_Script=locPlay.GetComponent<DB_PersonalSpells_02>();
+		persoSpell_Script=locPlay.GetComponent<DB_PersonalSpells_02>();
 	
 	}
 	
@@ -173,21 +173,21 @@ public class DB_Management : MonoBehaviour {
 				
 				// Every shuttle tagged "myShuttle" is destroyed. Only the one under the local
 				// player first frees the player and re-arms the ray on DB_PersonalSpells_02.
-				foreach(GameObject potenti in potentialShuttles)
+				foreach(GameObject shuttle in potentialShuttles)
 				{
 
-					if( potenti.transform.IsChildOf(locPlay.transform))
+					if( shuttle.transform.IsChildOf(locPlay.transform))
 					{
 						Debug.Log("RzSh received, et suis enfant du LocalPlayer");
-						Transform myPilotSeat = potenti.transform.FindChild("PilotSeat");
+						Transform myPilotSeat = shuttle.transform.FindChild("PilotSeat");
 						seatShuttleScript=myPilotSeat.GetComponent<DB_SeatOnMyOwnShuttle>();
 						if(seatShuttleScript != null)
 						{
 							seatShuttleScript.MakeThePlayerFree();
-							persoSpell03_Script.readyToFire=true;
+							persoSpell_Script.readyToFire=true;
 						} else { Debug.Log("seatShuttleScript est null ! ");}
 					} 
-					Destroy(potenti);
+					Destroy(shuttle);
 				}
 
 				break;
