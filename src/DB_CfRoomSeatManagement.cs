@@ -42,7 +42,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
     private NetworkTransformSender scriptNTS;
     private MAv_UniversalMove_01 mavUnivMove;
     private SimpleMove06_Anims anim06;
-    private WowCamera_003 scrpt;
+    private WowCamera_003 cameraScript;
     private CharacterController controller;
 
     void SubscribeEvents()
@@ -57,8 +57,6 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
 
     void Awake()
     {
-
-        GUISkin mySkin = (GUISkin)Resources.Load("skin_B");
 
         if (SmartFox.IsInitialized())
         {
@@ -86,8 +84,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
         camera_01 = GameObject.FindWithTag("MainCamera");
         localPlayer = GameObject.FindWithTag("Player");
         scriptNTS = localPlayer.GetComponent<NetworkTransformSender>();
-        scrpt = camera_01.GetComponent<WowCamera_003>();
-        GUISkin mySkin = (GUISkin)Resources.Load("skin_B");
+        cameraScript = camera_01.GetComponent<WowCamera_003>();
 
     }
 
@@ -108,9 +105,8 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
             // Parenting makes the player move with the chair. The parent's name, such as "chair3",
             // becomes the seat name sent to the server.
             localPlayer.transform.parent = this.transform;
-            Transform seatTfrm = localPlayer.transform.parent;
 
-            seatName = seatTfrm.name;
+            seatName = localPlayer.transform.parent.name;
             write = true;
             StaticSwitches.SwitchGUI_02 = true;
             StaticSwitches.isOnAnyChair = true;
@@ -125,7 +121,7 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
             {
                 if (camera_01 != null)
                 {
-                    scrpt.maxDistance = maxCamDistance;
+                    cameraScript.maxDistance = maxCamDistance;
                 }
 
                 localPlayer.GetComponent<MAv_UniversalMove_01>().enabled = false;
@@ -172,9 +168,8 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
 
                 if (camera_01 != null)
                 {
-                    WowCamera_003 scrpt = camera_01.GetComponent<WowCamera_003>();
-                    scrpt.target = localPlayer.transform;
-                    scrpt.maxDistance = 60f;
+                    cameraScript.target = localPlayer.transform;
+                    cameraScript.maxDistance = 60f;
                 }
 
                 StaticSwitches.SwitchGUI_02 = false;
@@ -216,18 +211,18 @@ public class DB_CfRoomSeatManagement : MonoBehaviour
     public void InstallRemotePlayersOnSeat(string remotePlayerId, string usedSeatId)
     {
 
-        GameObject[] remStags = GameObject.FindGameObjectsWithTag("Humanoid");
-        Debug.Log(" RemotePlayersContainer has " + remStags.Length + " Elements");
+        GameObject[] remotePlayers = GameObject.FindGameObjectsWithTag("Humanoid");
+        Debug.Log(" RemotePlayersContainer has " + remotePlayers.Length + " Elements");
 
-        if (remStags != null)
+        if (remotePlayers != null)
         {
-            foreach (var t in remStags)
+            foreach (var t in remotePlayers)
             {
-                string remSgsName = t.transform.name;
+                string remotePlayerName = t.transform.name;
 
-                Debug.Log(" In RemotePlayersContainer, " + remSgsName + " is present !, et pour le chair no " + usedSeatId);
+                Debug.Log(" In RemotePlayersContainer, " + remotePlayerName + " is present !, et pour le chair no " + usedSeatId);
 
-                if (remSgsName == "remote_" + remotePlayerId)
+                if (remotePlayerName == "remote_" + remotePlayerId)
                 {
                     chairN = GameObject.Find("chair" + usedSeatId);
                     Debug.Log(" In RemotePlayersContainer, I found the chair " + chairN.name);
