@@ -317,8 +317,6 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 		readyChar+="Off";
 
 
-		string levCode=levelCod;
-
 		if(StaticSwitches.display)
 		{
 		if(GUI.Button(new Rect(Screen.width-100,Screen.height-50, 43, 43),  "Aura"))
@@ -329,7 +327,7 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 		
 		// The ray button is shown only on level "111111". The first press arms the ray, and the
 		// second sends it and disarms it.
-		if(levCode=="111111" && GUI.Button(new Rect(Screen.width-150,Screen.height-50, 43, 43), readyChar ))
+		if(levelCod=="111111" && GUI.Button(new Rect(Screen.width-150,Screen.height-50, 43, 43), readyChar ))
 		{
 			spellName=spell02.name;
 			if(readyToFire==false)
@@ -483,9 +481,9 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 			sp1=(GameObject)Instantiate(spell01 , new Vector3(x+spell01X_Offset, y+spell01Y_Offset, z+spell01Z_Offset),new Quaternion(t, u, v, w));
 			sp1.transform.rotation=transform.rotation;
 			sp1.transform.parent=transform;
-			MA_SpellOwner q=(MA_SpellOwner)sp1.GetComponent("MA_SpellOwner");
-			q.ownerCode=spellOwnerId; 
-			q.ownerName=spellOwnerName;
+			MA_SpellOwner auraOwner=(MA_SpellOwner)sp1.GetComponent("MA_SpellOwner");
+			auraOwner.ownerCode=spellOwnerId; 
+			auraOwner.ownerName=spellOwnerName;
 			break;
 			
 		case "150":	// we do need to instantiate here, because otherwise say we're locPlay(on mac, maybe it waits for an update oeprations, that is after the Ray attachment)
@@ -499,9 +497,9 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 			// relativeStartPoint before it is parented.
 			sp2.transform.position=relativeStartPoint;
 			sp2.transform.parent=transform;
-			MA_SpellOwner r=(MA_SpellOwner)sp2.GetComponent("MA_SpellOwner");
-			r.ownerCode=spellOwnerId; 
-			r.ownerName=spellOwnerName;
+			MA_SpellOwner rayOwner=(MA_SpellOwner)sp2.GetComponent("MA_SpellOwner");
+			rayOwner.ownerCode=spellOwnerId; 
+			rayOwner.ownerName=spellOwnerName;
 			break;
 		//-------------------------------------------------------------------------------------
 		
@@ -529,7 +527,6 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 		remotePlayersContainer=GameObject.FindGameObjectsWithTag("Humanoid");
 		// FindGameObjectsWithTag returns an empty array rather than null, so the null check below
 		// never fails.
-		int f=remotePlayersContainer.Length;//for testing
 
 
 		
@@ -550,8 +547,8 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 					case "141":
 						sp1=(GameObject)Instantiate(spell01 , new Vector3(_x + spell01X_Offset, _y + spell01Y_Offset, _z + spell01Z_Offset),new Quaternion(_t, _u, _v, _w)); 
 						sp1.transform.parent=gm.transform;
-						MA_SpellOwner lm=(MA_SpellOwner) sp1.GetComponent("MA_SpellOwner");
-						lm.ownerCode=spellOwnerId; lm.ownerName=spellOwnerName;
+						MA_SpellOwner auraOwner=(MA_SpellOwner) sp1.GetComponent("MA_SpellOwner");
+						auraOwner.ownerCode=spellOwnerId; auraOwner.ownerName=spellOwnerName;
 						
 						break;
 						
@@ -560,8 +557,8 @@ public class DB_PersonalSpells_02 : MonoBehaviour {
 						sp2.transform.parent=gm.transform;
 						
 						
-						MA_SpellOwner kl=(MA_SpellOwner) sp2.GetComponent("MA_SpellOwner");
-						kl.ownerCode=spellOwnerId; kl.ownerName=spellOwnerName;
+						MA_SpellOwner rayOwner=(MA_SpellOwner) sp2.GetComponent("MA_SpellOwner");
+						rayOwner.ownerCode=spellOwnerId; rayOwner.ownerName=spellOwnerName;
 						break;
 					}//in switch
 				}
