@@ -176,34 +176,34 @@ public class DB_DefineLocalPlayer_02 : MonoBehaviour
 		 switch (av_typ)
 		 {
 		  case"A":
-		   clone = Instantiate(unitaryM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(unitaryM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   // Parenting the avatar makes it follow this object, which DB_Centralize moves when a
 		   // pull is received.
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"B":
-		   clone = Instantiate(allianceM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(allianceM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"C":
-		   clone = Instantiate(guildeM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(guildeM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"D":
-		   clone = Instantiate(tribeM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(tribeM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"E":
-		   clone = Instantiate(hordM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(hordM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  default:
-		   clone = Instantiate(hordM, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(hordM, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		 }
@@ -214,32 +214,32 @@ public class DB_DefineLocalPlayer_02 : MonoBehaviour
 		 switch (av_typ)
 		 {
 		  case"A":
-		   clone = Instantiate(unitaryF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(unitaryF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"B":
-		   clone = Instantiate(allianceF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(allianceF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"C":
-		   clone = Instantiate(guildeF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(guildeF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"D":
-		   clone = Instantiate(tribeF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(tribeF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  case"E":
-		   clone = Instantiate(hordF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(hordF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		  
 		  default:
-		   clone = Instantiate(hordF, new Vector3(x, y, z), new Quaternion(0, 0, 0, 1))as Transform;
+		   clone = Instantiate(hordF, new Vector3(x, y, z), Quaternion.identity)as Transform;
 		   clone.transform.parent = (transform);
 		  break;
 		 }
@@ -248,8 +248,7 @@ public class DB_DefineLocalPlayer_02 : MonoBehaviour
 
 	void GotoSpawnRemotePlayers()
 	{
-	  GameObject netControl = null;
-	  netControl = GameObject.Find("NetworkController");
+	  GameObject netControl = GameObject.Find("NetworkController");
 	  if (netControl) {
 	    DB_PlayerSpawnController_02 dbSPController = netControl.GetComponent("DB_PlayerSpawnController_02") as DB_PlayerSpawnController_02;
 	    // If the NetworkController has no DB_PlayerSpawnController_02 component, dbSPController is

@@ -30,7 +30,7 @@ public class GameObjectsAutomaticNamingAndTagging : MonoBehaviour {
 	
 	public bool isAdjustingRotation;
 	public string groupNameOnWork = "ConferenceRoom";
-	public Vector3 rotationAdjustValues = new Vector3(0f,0f,0f);
+	public Vector3 rotationAdjustValues = Vector3.zero;
 	
 	public bool isLowering;
 #endregion
@@ -85,7 +85,7 @@ public class GameObjectsAutomaticNamingAndTagging : MonoBehaviour {
 				// Skips seats that already have one, so repeated updates add only one collider
 				// each.
 				if (!go.GetComponent<CapsuleCollider>()) {
-					CapsuleCollider cc = (CapsuleCollider)go.AddComponent<CapsuleCollider>();
+					go.AddComponent<CapsuleCollider>();
 				}
 			}
 		}
@@ -132,7 +132,7 @@ public class GameObjectsAutomaticNamingAndTagging : MonoBehaviour {
 				//Adding a "something" Component  
 				if (!go.GetComponent<DB_CfRoomSeatManagement>())
 				{
-						DB_CfRoomSeatManagement dbcf = (DB_CfRoomSeatManagement)go.AddComponent<DB_CfRoomSeatManagement>();
+						DB_CfRoomSeatManagement dbcf = go.AddComponent<DB_CfRoomSeatManagement>();
 						
 						// Assigning the GUISkin to the added component
 						if(dbcf != null)
