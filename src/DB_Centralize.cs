@@ -204,7 +204,6 @@ public class DB_Centralize : MonoBehaviour
 	  int x = (int)Math.Ceiling(pos.x + random.Next(3));
 	  int y = (int)Math.Ceiling(pos.y);
 	  int z = (int)Math.Ceiling(pos.z + random.Next(3));
-	  int roomNr = this.roomNr;
 	  
 	  // The order x, y, z, sfs id, room, level must match the order in which the "Rctr" reply is
 	  // read back at index 2 to 7.

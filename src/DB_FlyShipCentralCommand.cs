@@ -63,19 +63,17 @@ public class DB_FlyShipCentralCommand : MonoBehaviour
 	 MonoBehaviour.print("sts.length = " + sts.Length);
 	 // The array is one longer than the count of "chair" objects because index 0 holds the single
 	 // "chair00" object.
-	 int s = sts.Length + 1;
-	 seat_ = new GameObject[s];
+	 seat_ = new GameObject[sts.Length + 1];
 	 MonoBehaviour.print("seat_.length = " + seat_.Length);
-	 GameObject obG = GameObject.FindGameObjectWithTag("chair00");
-	 seat_[0] = obG;
+	 seat_[0] = GameObject.FindGameObjectWithTag("chair00");
 		 
 	 foreach (GameObject st in sts)
 		{
 		 string nam = st.name;
 		 // The seat number comes from the name, e.g. "chair3" gives 3; any number higher than the
 		 // chair count is out of range and throws.
-		 int nu = Convert.ToInt32(nam.Replace("chair", string.Empty));
-		 seat_[nu] = GameObject.Find(nam);
+		 int seatNr = Convert.ToInt32(nam.Replace("chair", string.Empty));
+		 seat_[seatNr] = GameObject.Find(nam);
 		 }
 	}
 
